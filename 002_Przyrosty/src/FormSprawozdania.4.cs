@@ -1,17 +1,12 @@
-using Microsoft.Reporting.WinForms;
 using System;
 using System.IO;
 using System.Windows.Forms;
 using static System.Diagnostics.Process;
 using static System.Environment;
 using static System.IO.Directory;
-using static Microsoft.Reporting.WinForms.OutputPresentationType;
-using static Microsoft.Reporting.WinForms.ZoomMode;
 using Przyrosty.Properties;
 using static Przyrosty.TWspolne;
 using static Przyrosty.TParametr;
-using static Przyrosty.TSprawozdania;
-using static Przyrosty.TFunkcjeRaport;
 
 
 namespace Przyrosty {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Security.Cryptography;
 using System.IO;
-using Microsoft.Reporting;
 using Ionic.Zip;
 using Microsoft.Win32;
 using System.Data;

@@ -1,0 +1,9 @@
+namespace AktualizatorPrzyrosty
+{
+	public enum TInfo
+	{
+		POBIERANIE,
+		KOPIOWANIE,
+		BLAD
+	}
+}
