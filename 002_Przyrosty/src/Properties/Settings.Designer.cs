@@ -11,6 +11,14 @@ namespace Przyrosty.Properties {
             }
         }
 
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute(TParametr.FAdresSerweraDefault)]
+        public string AdresSerwera {
+            get {
+                return ((string)(this["AdresSerwera"]));
+            }
+        }
+
         static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
     }
 }
