@@ -491,7 +491,7 @@ namespace AktualizatorPrzyrosty
 
 		private static bool CzyWewnatrzKatalogu(string AKatalog, string ASciezka)
 		{
-			string katalog = Path.GetFullPath(AKatalog).TrimEnd('\\') + "\\";
+			string katalog = Path.GetFullPath(AKatalog).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 			string pelnaSciezka = Path.GetFullPath(ASciezka);
 			return pelnaSciezka.StartsWith(katalog, StringComparison.OrdinalIgnoreCase);
 		}
