@@ -73,7 +73,7 @@ namespace Przyrosty
                 if (ACzyInfoAktualizacja &&
                     FormMessageBox.Show("Aktualizacja", "Dostępna jest nowa wersja programu (" + WersjaSerwer.ToString() + "). Czy zaktualizować program?", "Tak", "Nie", Color.Black, true) == DialogResult.Yes)
                 {
-                    Process.Start(TParametr.FKatalogPROGRAM + TParametr.FKatalogUPDATE + TParametr.FPlikAktualizatorEXE, WersjaSerwer.ToString() + " " + AdresSerwera);
+                    Process.Start(Path.GetFullPath(TParametr.FKatalogPROGRAM + TParametr.FKatalogUPDATE + TParametr.FPlikAktualizatorEXE), WersjaSerwer.ToString() + " " + AdresSerwera);
                     Close();
                 }
             }

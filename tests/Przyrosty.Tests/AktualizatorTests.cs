@@ -9,7 +9,7 @@ namespace Przyrosty.Tests
 {
     public class AktualizatorTests
     {
-        private static string PrzygotujProgram()
+        internal static string PrzygotujProgram()
         {
             string program = Wspolne.NowyKatalog();
             string update = Path.Combine(program, "update");
@@ -30,7 +30,7 @@ namespace Przyrosty.Tests
             return Process.Start(info);
         }
 
-        private static byte[] Pakiet()
+        internal static byte[] Pakiet()
         {
             MemoryStream strumien = new MemoryStream();
             using (ZipArchive zip = new ZipArchive(strumien, ZipArchiveMode.Create, true))

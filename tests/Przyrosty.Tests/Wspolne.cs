@@ -149,6 +149,8 @@ namespace Przyrosty.Tests
             return plik;
         }
 
+        public static readonly List<string> FZamknieteOkna = new List<string>();
+
         /// <summary>
         /// Zegar, który każde modalne okno (MessageBox, FormMessageBox) zamyka z podaną odpowiedzią.
         /// </summary>
@@ -159,8 +161,11 @@ namespace Przyrosty.Tests
             zegar.Tick += (s, e) =>
             {
                 foreach (Form okno in new System.Collections.ArrayList(Application.OpenForms))
-                    if (okno.Modal)
+                    if (okno.Modal && okno.DialogResult == DialogResult.None)
+                    {
+                        FZamknieteOkna.Add(okno.GetType().Name + ": " + okno.Text);
                         okno.DialogResult = AOdpowiedz;
+                    }
             };
             zegar.Start();
             return zegar;
