@@ -450,7 +450,7 @@ namespace Przyrosty
                     // nothing is saved. The progress maximum set next is the sum of the per-file
                     // counts plus one step per file, because each counted record steps the bar
                     // once and each file steps it once more after its loop.
-                    FDOCDane.Load(TParametr.FKatalogUSERDATA + @"\dane\dane.xml");
+                    FDOCDane.Load(TParametr.FParamFolderDaneWartosc + "dane.xml");
 
                     (MdiParent as FormMain).UstawPasekMaximum(GetSumaRekordow() + DataGridViewPliki.Rows.Count);
 
