@@ -25,6 +25,7 @@ namespace Przyrosty
             this.ToolStripMenuItemDane = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemKontrola = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemEksport = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolStripMenuItemImport = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemStatystyka = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemKwartaly = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemOkna = new System.Windows.Forms.ToolStripMenuItem();
@@ -83,6 +84,7 @@ namespace Przyrosty
             this.ToolStripMenuItemDane.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ToolStripMenuItemKontrola,
             this.ToolStripMenuItemEksport,
+            this.ToolStripMenuItemImport,
             this.ToolStripMenuItemStatystyka,
             this.ToolStripMenuItemKwartaly});
             this.ToolStripMenuItemDane.Name = "ToolStripMenuItemDane";
@@ -99,6 +101,12 @@ namespace Przyrosty
             this.ToolStripMenuItemEksport.Name = "ToolStripMenuItemEksport";
             this.ToolStripMenuItemEksport.Text = "Eksport zbioru danych";
             this.ToolStripMenuItemEksport.Click += new System.EventHandler(this.ToolStripMenuItemEksport_Click);
+            // 
+            // ToolStripMenuItemImport
+            // 
+            this.ToolStripMenuItemImport.Name = "ToolStripMenuItemImport";
+            this.ToolStripMenuItemImport.Text = "Import / Łączenie danych";
+            this.ToolStripMenuItemImport.Click += new System.EventHandler(this.ToolStripMenuItemImport_Click);
             // 
             // ToolStripMenuItemStatystyka
             // 
@@ -196,6 +204,7 @@ namespace Przyrosty
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemDane;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemKontrola;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemEksport;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemImport;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemStatystyka;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemKwartaly;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemOkna;

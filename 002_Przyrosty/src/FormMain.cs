@@ -206,6 +206,11 @@ namespace Przyrosty
             PokazFormularz(new FormEksport());
         }
 
+        private void ToolStripMenuItemImport_Click(object sender, EventArgs e)
+        {
+            PokazFormularz(new FormImport());
+        }
+
         private void ToolStripMenuItemStatystyka_Click(object sender, EventArgs e)
         {
             PokazFormularz(new FormStatystyka());
