@@ -128,12 +128,12 @@ namespace Przyrosty
             // StatusStripMain
             // 
             this.StatusStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ToolStripProgressBarPasek,
             this.ToolStripStatusLabelRegon,
             this.ToolStripStatusLabelOkres,
             this.ToolStripStatusLabelZakres,
             this.ToolStripStatusLabelFolder,
-            this.ToolStripStatusLabelSlowniki,
-            this.ToolStripProgressBarPasek});
+            this.ToolStripStatusLabelSlowniki});
             this.StatusStripMain.Location = new System.Drawing.Point(0, 706);
             this.StatusStripMain.Name = "StatusStripMain";
             this.StatusStripMain.Size = new System.Drawing.Size(1024, 22);
