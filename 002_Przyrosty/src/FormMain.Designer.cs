@@ -23,6 +23,7 @@ namespace Przyrosty
             this.ToolStripMenuItemAktualizacja = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemZakoncz = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemDane = new System.Windows.Forms.ToolStripMenuItem();
+            this.ToolStripMenuItemSprawozdania = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemKontrola = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemEksport = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItemStatystyka = new System.Windows.Forms.ToolStripMenuItem();
@@ -81,12 +82,19 @@ namespace Przyrosty
             // ToolStripMenuItemDane
             // 
             this.ToolStripMenuItemDane.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ToolStripMenuItemSprawozdania,
             this.ToolStripMenuItemKontrola,
             this.ToolStripMenuItemEksport,
             this.ToolStripMenuItemStatystyka,
             this.ToolStripMenuItemKwartaly});
             this.ToolStripMenuItemDane.Name = "ToolStripMenuItemDane";
             this.ToolStripMenuItemDane.Text = "Dane";
+            // 
+            // ToolStripMenuItemSprawozdania
+            // 
+            this.ToolStripMenuItemSprawozdania.Name = "ToolStripMenuItemSprawozdania";
+            this.ToolStripMenuItemSprawozdania.Text = "Sprawozdania";
+            this.ToolStripMenuItemSprawozdania.Click += new System.EventHandler(this.ToolStripMenuItemSprawozdania_Click);
             // 
             // ToolStripMenuItemKontrola
             // 
@@ -194,6 +202,7 @@ namespace Przyrosty
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemAktualizacja;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemZakoncz;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemDane;
+        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemSprawozdania;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemKontrola;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemEksport;
         private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemStatystyka;

@@ -196,6 +196,11 @@ namespace Przyrosty
             PokazFormularz(new FormParametry());
         }
 
+        private void ToolStripMenuItemSprawozdania_Click(object sender, EventArgs e)
+        {
+            PokazFormularz(new FormSprawozdania());
+        }
+
         private void ToolStripMenuItemKontrola_Click(object sender, EventArgs e)
         {
             PokazFormularz(new FormKontrola());

@@ -25,6 +25,11 @@ namespace Przyrosty
         public const string B07 = "B";
 
         /// <summary>
+        /// Wynik kontroli formularza, te same wartości co w TKontrola.
+        /// </summary>
+        public enum PodzialKontroli { upoNieznane = 0, upoPoprawnyBezUwag = 1, upoBladUznaniowy = 2, upoError = 3 }
+
+        /// <summary>
         /// Maps the numeric data range choice to its XML code: 1 gives "C", 2 gives "W", 3 gives
         /// "B". Any other value, including 0, falls back to "C", the same as 1.
         /// </summary>
