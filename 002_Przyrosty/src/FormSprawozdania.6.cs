@@ -115,7 +115,8 @@ namespace Przyrosty
             SelectComboBoxSlownik(ComboBoxUlica, LabelUlicaSymbol, Pole("sym_u"), Pole("nazwa_ul"));
             TextBoxNrDomu.Text = Pole("nrdomu");
             TextBoxNrDzialki.Text = Pole("nr_dzialki");
-            NumericUpDownNrBudynku.Value = TWspolne.StrToIntDef(Pole("nr_b_na_nier"), 1);
+            // Rekordy z importu mogą mieć 0, pole zaczyna się od 1.
+            NumericUpDownNrBudynku.Value = Math.Max(TWspolne.StrToIntDef(Pole("nr_b_na_nier"), 1), 1);
             CheckBoxBudynekWieloadresowy.Checked = Pole("wadr") == "T";
             TextBoxAdresDodatkowy.Text = Pole("adres_dod");
             MaskedTextBoxGEO.Text = Pole("geo");
