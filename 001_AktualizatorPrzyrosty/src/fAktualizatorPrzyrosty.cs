@@ -303,6 +303,11 @@ namespace AktualizatorPrzyrosty
 
 		private void SetInfo(TInfo AInfo, string ATresc)
 		{
+			if (InvokeRequired)
+			{
+				Invoke(new Action<TInfo, string>(SetInfo), AInfo, ATresc);
+				return;
+			}
 			switch (AInfo)
 			{
 			case TInfo.POBIERANIE:
@@ -433,7 +438,7 @@ namespace AktualizatorPrzyrosty
 							XmlDocument xmlDocument = new XmlDocument();
 							xmlDocument.Load(FKatalogPROGRAM + "\\update\\\\temp\\_PackInfo.xml");
 							XmlNodeList xmlNodeList = xmlDocument.SelectNodes("/pack/plik");
-							ProgressBarKopiowanie.Maximum = xmlNodeList.Count;
+							Invoke(new Action(() => ProgressBarKopiowanie.Maximum = xmlNodeList.Count));
 							foreach (XmlNode item in xmlNodeList)
 							{
 								try
@@ -509,6 +514,11 @@ namespace AktualizatorPrzyrosty
 
 		private void _Krok()
 		{
+			if (InvokeRequired)
+			{
+				Invoke(new Action(_Krok));
+				return;
+			}
 			ProgressBarKopiowanie.PerformStep();
 			LabelProcentKopiowanie.Text = (ProgressBarKopiowanie.Value * 100 / ProgressBarKopiowanie.Maximum) + "%";
 			Update();

@@ -22,6 +22,8 @@ namespace Przyrosty.Tests
             Wspolne.UstawParametry(2026, 1);
             TParametr.CZAS1 = TParametr.CZAS2 = 1;
             Wspolne.ZapiszDane();
+            // okno wyboru pliku w Mono otwiera się na pulpicie użytkownika
+            Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Desktop"));
             FZegar.Tick += Odpowiedz;
             FZegar.Start();
             FOkno = Wspolne.OknoGlowne();

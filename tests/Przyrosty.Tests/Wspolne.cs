@@ -19,41 +19,40 @@ namespace Przyrosty.Tests
     {
         public readonly Dictionary<string, byte[]> Pliki = new Dictionary<string, byte[]>();
         public readonly string Adres;
-        private readonly HttpListener FListener = new HttpListener();
+        private readonly TcpListener FListener = new TcpListener(IPAddress.Loopback, 0);
 
         public SerwerTestowy()
         {
-            TcpListener wolny = new TcpListener(IPAddress.Loopback, 0);
-            wolny.Start();
-            int port = ((IPEndPoint)wolny.LocalEndpoint).Port;
-            wolny.Stop();
-            Adres = "http://127.0.0.1:" + port + "/";
-            FListener.Prefixes.Add(Adres);
             FListener.Start();
+            Adres = "http://127.0.0.1:" + ((IPEndPoint)FListener.LocalEndpoint).Port + "/";
             new Thread(Obsluz) { IsBackground = true }.Start();
         }
 
         private void Obsluz()
         {
-            while (FListener.IsListening)
+            while (true)
             {
-                HttpListenerContext kontekst;
-                try { kontekst = FListener.GetContext(); } catch { return; }
-                byte[] dane;
-                if (Pliki.TryGetValue(kontekst.Request.Url.AbsolutePath.TrimStart('/'), out dane))
+                TcpClient klient;
+                try { klient = FListener.AcceptTcpClient(); } catch { return; }
+                using (klient)
+                using (NetworkStream strumien = klient.GetStream())
                 {
-                    kontekst.Response.ContentLength64 = dane.Length;
-                    kontekst.Response.OutputStream.Write(dane, 0, dane.Length);
+                    StreamReader czytnik = new StreamReader(strumien);
+                    string sciezka = czytnik.ReadLine().Split(' ')[1].TrimStart('/');
+                    while (czytnik.ReadLine().Length > 0) { }
+                    byte[] dane;
+                    bool jest = Pliki.TryGetValue(sciezka, out dane);
+                    if (!jest) dane = new byte[0];
+                    byte[] naglowek = System.Text.Encoding.ASCII.GetBytes((jest ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") + "\r\nContent-Length: " + dane.Length + "\r\nConnection: close\r\n\r\n");
+                    strumien.Write(naglowek, 0, naglowek.Length);
+                    strumien.Write(dane, 0, dane.Length);
                 }
-                else
-                    kontekst.Response.StatusCode = 404;
-                kontekst.Response.Close();
             }
         }
 
         public void Dispose()
         {
-            FListener.Close();
+            FListener.Stop();
         }
     }
 
