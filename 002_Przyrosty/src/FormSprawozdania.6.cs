@@ -312,16 +312,8 @@ namespace Przyrosty
         /// </summary>
         private void ButtonDodaj_Click(object sender, EventArgs e)
         {
-            FPoprzedniTrybEdycji = FTrybEdycji;
-            FTrybEdycji = TTrybEdycji.Dodawanie;
             CzyscFormularz();
-            UstawKontrolki();
-            LabelNrFormularza.Text = GetNowyNrFormularza().ToString();
-            LabelDataDodania.Text = DateTime.Now.ToString("yyyy\\-MM\\-dd HH\\:mm");
-            if (DataGridViewGminy.SelectedRows[0].Cells[0].Value.ToString() != "")
-            {
-                SelectComboBoxSlownik(ComboBoxGmina, LabelGminaSymbol, DataGridViewGminy.SelectedRows[0].Cells[0].Value.ToString().Substring(4, 3), "");
-            }
+            ToolStripMenuItemDodajKopieSprawozdania_Click(sender, e);
         }
 
         /// <summary>
