@@ -275,7 +275,7 @@ namespace Przyrosty
                     // FParamFolderDaneWartosc still holds the previous folder here, since ButtonOK
                     // assigns the new one only after validation passes.
                     TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + "dane.xml",
-                                            textBoxFolderDane.Text + "dane.xml", false);
+                                            Path.Combine(textBoxFolderDane.Text, "dane.xml"), false);
                     TParametr.ZapiszParametry();
                     TParametr.WczytajParametry();            // po to aby zaladowac ustawienia z nowego pliku parametry
                     TParametr.UstawSlowniki();
