@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -139,15 +140,15 @@ namespace Przyrosty
         }
 
         /// <summary>
-        /// Rejects the unit's own data file, so it cannot be imported into itself. The folder value
-        /// must end with a path separator for the concatenated path to match. Other files are
+        /// Rejects the unit's own data file, so it cannot be imported into itself. Both paths are
+        /// compared in full, with backslashes taken as the system's separator. Other files are
         /// rejected when the exact same path string is already listed. The comparison is
         /// case-sensitive, so the same file in different case is listed twice.
         /// </summary>
         private bool CzyPlikNaLiscie(string APlik)
         {
             bool res = false;
-            if (APlik == TParametr.FParamFolderDaneWartosc + "dane.xml")
+            if (Path.GetFullPath(APlik.Replace('\\', Path.DirectorySeparatorChar)) == Path.GetFullPath((TParametr.FParamFolderDaneWartosc + "dane.xml").Replace('\\', Path.DirectorySeparatorChar)))
             {
                 res = true;
             }

@@ -132,6 +132,17 @@ namespace Przyrosty.Tests
         }
 
         [Fact]
+        public void WlasnyDaneXmlZDomyslnegoFolderuNieTrafiaNaListe()
+        {
+            TParametr.FParamFolderDaneWartosc = TParametr.DomyslnaSciezkaUsera + "\\dane" + Path.DirectorySeparatorChar;
+            FormImport import = Otworz<FormImport>("ToolStripMenuItemImport");
+            FPlikDoDodania = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "DRABETIA Przyrosty - dane lokalne", "dane", "dane.xml");
+            Wspolne.Wywolaj(import, "ButtonDodajPliki_Click");
+            Assert.Equal(0, ((DataGridView)Wspolne.Pole(import, "DataGridViewPliki")).Rows.Count);
+            import.Close();
+        }
+
+        [Fact]
         public void PlikInnegoRegonuNicNieDodaje()
         {
             string plik = Eksportuj(Wspolne.Rekord(1, 2026, 1, "kontrola", "1"));
