@@ -138,6 +138,8 @@ namespace Przyrosty
             this.DataGridViewBudynki.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.DataGridViewBudynki.Size = new System.Drawing.Size(741, 369);
             this.DataGridViewBudynki.TabIndex = 1;
+            this.DataGridViewBudynki.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DataGridViewBudynki_CellFormatting);
+            this.DataGridViewBudynki.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridViewBudynki_CellValueChanged);
             // 
             // ColumnBudynekID
             // 
@@ -293,6 +295,7 @@ namespace Przyrosty
         private void WypelnijKwartaly()
         {
             TSlownikItem ALiniaZaznaczona = null;
+            List<TSlownikItem> AKwartaly = new List<TSlownikItem>();
 
             // Each item's Value is "year,quarter" and its text is the year plus a Roman numeral;
             // for example, 2014 and 3 give the Value "2014,3". If the current quarter is outside
@@ -303,7 +306,7 @@ namespace Przyrosty
                 {
                     TSlownikItem ALinia = new TSlownikItem(i.ToString() + "," + j.ToString(), i.ToString() + " " + TWspolne.IntToRzymska(j));
                     ComboBoxKwartalWszystkie.Items.Add(ALinia);
-                    (DataGridViewBudynki.Columns[ColumnBudynekKwartal.Index] as DataGridViewComboBoxColumn).Items.Add(ALinia);
+                    AKwartaly.Add(ALinia);
 
                     if (i == TParametr.FParamRokWartosc && j == TParametr.FParamKwartalWartosc)
                     {
@@ -312,6 +315,7 @@ namespace Przyrosty
                 }
             }
 
+            (DataGridViewBudynki.Columns[ColumnBudynekKwartal.Index] as DataGridViewComboBoxColumn).DataSource = AKwartaly;
             ComboBoxKwartalWszystkie.SelectedItem = ALiniaZaznaczona;
         }
 
@@ -453,6 +457,35 @@ namespace Przyrosty
                 if (DataGridViewBudynki.Rows[i].Selected == true)
                 {
                     DataGridViewBudynki[ColumnBudynekKwartal.Index, i].Value = (ComboBoxKwartalWszystkie.SelectedItem as TSlownikItem).Value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The quarter cells hold an item's Value ("2026,3") and show its text ("2026 III"); a text
+        /// chosen in a cell's drop-down is stored back as that item's Value.
+        /// </summary>
+        private void DataGridViewBudynki_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex == ColumnBudynekKwartal.Index && e.Value != null)
+            {
+                TSlownikItem ALinia = (ColumnBudynekKwartal.DataSource as List<TSlownikItem>).Find(x => x.Value == e.Value.ToString());
+                if (ALinia != null)
+                {
+                    e.Value = ALinia.Text;
+                    e.FormattingApplied = true;
+                }
+            }
+        }
+
+        private void DataGridViewBudynki_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == ColumnBudynekKwartal.Index && e.RowIndex >= 0)
+            {
+                TSlownikItem ALinia = (ColumnBudynekKwartal.DataSource as List<TSlownikItem>).Find(x => x.Text == Convert.ToString(DataGridViewBudynki[e.ColumnIndex, e.RowIndex].Value));
+                if (ALinia != null)
+                {
+                    DataGridViewBudynki[e.ColumnIndex, e.RowIndex].Value = ALinia.Value;
                 }
             }
         }
