@@ -61,6 +61,24 @@ namespace Przyrosty.Tests
         }
 
         [Fact]
+        public void NowyFolderDanychBezSeparatoraDostajeDaneXml()
+        {
+            string home = Wspolne.NowyUzytkownik();
+            Wspolne.UstawParametry(2026, 3);
+            Wspolne.ZapiszDane(Wspolne.Rekord(1, 2026, 3));
+            FormMain okno = Wspolne.OknoGlowne();
+            ((ToolStripMenuItem)okno.MainMenuStrip.Items["ToolStripMenuItemProgram"]).DropDownItems["ToolStripMenuItemParametry"].PerformClick();
+            FormParametry parametry = okno.MdiChildren.OfType<FormParametry>().Single();
+            ((TextBox)Wspolne.Pole(parametry, "textBoxFolderDane")).Text = Path.Combine(home, "DRABETIA Przyrosty - dane lokalne", "nowe dane");
+            Wspolne.Wywolaj(parametry, "ButtonOK_Click");
+            Assert.True(parametry.IsDisposed);
+            XmlDocument dane = new XmlDocument();
+            dane.Load(Path.Combine(home, "DRABETIA Przyrosty - dane lokalne", "nowe dane", "dane.xml"));
+            Assert.Equal("1", dane.SelectSingleNode("/dane/rekord/@ID").Value);
+            okno.Close();
+        }
+
+        [Fact]
         public void SlownikiSzukajaPoSymbolu()
         {
             Wspolne.NowyUzytkownik();
@@ -138,7 +156,12 @@ namespace Przyrosty.Tests
             kwartaly.Show();
             DataGridView siatka = (DataGridView)Wspolne.Pole(kwartaly, "DataGridViewBudynki");
             DataGridViewRow wiersz = siatka.Rows.Cast<DataGridViewRow>().Single(w => (string)w.Cells[0].Value == "2");
-            wiersz.Cells[siatka.Columns.Count - 1].Value = "2025,4";
+            Assert.Equal("2026 I", wiersz.Cells[siatka.Columns.Count - 1].FormattedValue);
+            siatka.CurrentCell = wiersz.Cells[siatka.Columns.Count - 1];
+            siatka.BeginEdit(false);
+            ComboBox lista = (ComboBox)siatka.EditingControl;
+            lista.SelectedIndex = lista.FindStringExact("2025 IV");
+            siatka.EndEdit();
             Wspolne.Wywolaj(kwartaly, "ButtonZatwierdz_Click");
             XmlDocument dane = new XmlDocument();
             dane.Load(plik);
