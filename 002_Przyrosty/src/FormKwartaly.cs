@@ -140,6 +140,7 @@ namespace Przyrosty
             this.DataGridViewBudynki.TabIndex = 1;
             this.DataGridViewBudynki.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DataGridViewBudynki_CellFormatting);
             this.DataGridViewBudynki.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridViewBudynki_CellValueChanged);
+            this.DataGridViewBudynki.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.DataGridViewBudynki_EditingControlShowing);
             // 
             // ColumnBudynekID
             // 
@@ -462,8 +463,8 @@ namespace Przyrosty
         }
 
         /// <summary>
-        /// The quarter cells hold an item's Value ("2026,3") and show its text ("2026 III"); a text
-        /// chosen in a cell's drop-down is stored back as that item's Value.
+        /// The quarter cells hold an item's Value ("2026,3") and show its text ("2026 III"); a cell's
+        /// drop-down opens on the cell's own quarter, and a text chosen in it is stored back as that item's Value.
         /// </summary>
         private void DataGridViewBudynki_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
@@ -475,6 +476,14 @@ namespace Przyrosty
                     e.Value = ALinia.Text;
                     e.FormattingApplied = true;
                 }
+            }
+        }
+
+        private void DataGridViewBudynki_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            if (DataGridViewBudynki.CurrentCell.ColumnIndex == ColumnBudynekKwartal.Index)
+            {
+                (e.Control as ComboBox).SelectedValue = DataGridViewBudynki.CurrentCell.Value;
             }
         }
 

@@ -160,6 +160,7 @@ namespace Przyrosty.Tests
             siatka.CurrentCell = wiersz.Cells[siatka.Columns.Count - 1];
             siatka.BeginEdit(false);
             ComboBox lista = (ComboBox)siatka.EditingControl;
+            Assert.Equal("2026 I", lista.Text);
             lista.SelectedIndex = lista.FindStringExact("2025 IV");
             siatka.EndEdit();
             Wspolne.Wywolaj(kwartaly, "ButtonZatwierdz_Click");
