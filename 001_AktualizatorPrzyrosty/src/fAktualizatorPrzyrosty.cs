@@ -331,6 +331,7 @@ namespace AktualizatorPrzyrosty
 				foreach (Process process in array)
 				{
 					process.Kill();
+					process.WaitForExit();
 				}
 			}
 			catch
@@ -388,6 +389,7 @@ namespace AktualizatorPrzyrosty
 						{
 							strLocal.Close();
 						}
+						webResponse.Close();
 					}
 				}
 				catch (Exception ex2)
@@ -396,6 +398,7 @@ namespace AktualizatorPrzyrosty
 					SetInfo(TInfo.BLAD, ex2.Message);
 					MessageBox.Show("Błąd: Nie udało się połączyć z serwerem aktualizacji.", "Błąd aktualizacji", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				}
+				webClient.Dispose();
 				if (flag)
 				{
 					bool flag2 = false;
@@ -433,12 +436,13 @@ namespace AktualizatorPrzyrosty
 						try
 						{
 							UsunProces("Przyrosty");
-							UsunProces("Przyrosty.vshost.exe");
+							UsunProces("Przyrosty.vshost");
 							SetInfo(TInfo.KOPIOWANIE, "Kopiowanie plików");
 							XmlDocument xmlDocument = new XmlDocument();
 							xmlDocument.Load(FKatalogPROGRAM + "\\update\\\\temp\\_PackInfo.xml");
 							XmlNodeList xmlNodeList = xmlDocument.SelectNodes("/pack/plik");
 							Invoke(new Action(() => ProgressBarKopiowanie.Maximum = xmlNodeList.Count));
+							bool flag3 = true;
 							foreach (XmlNode item in xmlNodeList)
 							{
 								try
@@ -457,10 +461,15 @@ namespace AktualizatorPrzyrosty
 								}
 								catch (Exception ex4)
 								{
+									flag3 = false;
 									Loguj("Kopiowanie: " + ex4.Message);
 									MessageBox.Show("Błąd: Nie udało się skopiować pliku " + item.Attributes["nazwa"].Value + ". Odmowa dostępu.", "Błąd aktualizacji", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 								}
 								_Krok();
+							}
+							if (!flag3)
+							{
+								throw new IOException("Nie skopiowano wszystkich plików aktualizacji");
 							}
 							SetInfo(TInfo.KOPIOWANIE, "Zakończono kopiowanie plików");
 							SetInfo(TInfo.KOPIOWANIE, "Usuwanie plików tymczasowych");

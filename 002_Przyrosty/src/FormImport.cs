@@ -471,7 +471,9 @@ namespace Przyrosty
                         {
                             // Each file has its own try, so one broken file is logged and the rest
                             // still import. Records appended from that file before the exception
-                            // stay in the merged document and are saved with the rest.
+                            // stay in the merged document and are saved with the rest; the record
+                            // being filled when it came is removed by the catch.
+                            XmlNode nNewRekord = null;
                             try
                             {
                                 XmlDocument FDOCBudynki = new XmlDocument();
@@ -612,7 +614,7 @@ namespace Przyrosty
                                                 }
                                                 if (obslBudynek == true)
                                                 {
-                                                    XmlNode nNewRekord = FDOCDane.CreateElement("rekord");
+                                                    nNewRekord = FDOCDane.CreateElement("rekord");
                                                     XmlAttribute nAttribute;
                                                     nAttribute = FDOCDane.CreateAttribute("ID");
                                                     // The ID is computed before the record is appended,
@@ -851,6 +853,7 @@ namespace Przyrosty
                                                     // than set to now.
                                                     nNewRekord["data_mod"].InnerText = (docNodeBudynek.Attributes["data_mod"] == null ? "" : docNodeBudynek.Attributes["data_mod"].Value);
 
+                                                    nNewRekord = null;
                                                     Loguj("OK. Dane budynku zostały zaimportowane.");
                                                     ++lic;
                                                 }
@@ -955,7 +958,7 @@ namespace Przyrosty
                                                 }
                                                 if (obslBudynek == true)
                                                 {
-                                                    XmlNode nNewRekord = FDOCDane.CreateElement("rekord");
+                                                    nNewRekord = FDOCDane.CreateElement("rekord");
                                                     XmlAttribute nAttribute;
                                                     nAttribute = FDOCDane.CreateAttribute("ID");
                                                     nAttribute.Value = GetNoweID().ToString();
@@ -1147,6 +1150,7 @@ namespace Przyrosty
                                                     nNewRekord["data_dod"].InnerText = (docNodeBudynek.Attributes["data_dod"] == null ? DateTime.Now.ToString("yyyy\\-MM\\-dd HH\\:mm") : docNodeBudynek.Attributes["data_dod"].Value);
                                                     nNewRekord["data_mod"].InnerText = (docNodeBudynek.Attributes["data_mod"] == null ? "" : docNodeBudynek.Attributes["data_mod"].Value);
 
+                                                    nNewRekord = null;
                                                     Loguj("OK. Dane budynku zostały zaimportowane.");
                                                     ++lic;
                                                 }
@@ -1235,7 +1239,7 @@ namespace Przyrosty
                                             }
                                             if (obslBudynek == true)
                                             {
-                                                XmlNode nNewRekord = FDOCDane.CreateElement("rekord");
+                                                nNewRekord = FDOCDane.CreateElement("rekord");
                                                 XmlAttribute nAttribute;
                                                 nAttribute = FDOCDane.CreateAttribute("ID");
                                                 nAttribute.Value = GetNoweID().ToString();
@@ -1434,6 +1438,7 @@ namespace Przyrosty
                                                 nNewRekord["data_dod"].InnerText = (docNodeBudynek["data_dod"] == null ? DateTime.Now.ToString("yyyy\\-MM\\-dd HH\\:mm") : docNodeBudynek["data_dod"].InnerText);
                                                 nNewRekord["data_mod"].InnerText = (docNodeBudynek["data_mod"] == null ? "" : docNodeBudynek["data_mod"].InnerText);
 
+                                                nNewRekord = null;
                                                 Loguj("OK. Dane budynku zostały zaimportowane.");
                                                 ++lic;
                                             }
@@ -1464,6 +1469,8 @@ namespace Przyrosty
                                 // Only the exception message is logged. The file name was logged
                                 // before this line whenever the load itself succeeded.
                                 Loguj("BŁĄD: " + ex.Message);
+                                if (nNewRekord != null && nNewRekord.ParentNode != null)
+                                    nNewRekord.ParentNode.RemoveChild(nNewRekord);
                             }
                         }
                         (MdiParent as FormMain).UstawPasekKrok(1);

@@ -2,7 +2,9 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Przyrosty.Tests
@@ -30,13 +32,13 @@ namespace Przyrosty.Tests
             return Process.Start(info);
         }
 
-        internal static byte[] Pakiet()
+        internal static byte[] Pakiet(string APlikSpozaPakietu = "")
         {
             MemoryStream strumien = new MemoryStream();
             using (ZipArchive zip = new ZipArchive(strumien, ZipArchiveMode.Create, true))
             {
                 foreach (string[] wpis in new[] {
-                    new[] { "_PackInfo.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?><pack><plik nazwa=\"nowy.txt\" sciezka=\"\" /><plik nazwa=\"opis.txt\" sciezka=\"dane\" /></pack>" },
+                    new[] { "_PackInfo.xml", "<?xml version=\"1.0\" encoding=\"utf-8\"?><pack><plik nazwa=\"nowy.txt\" sciezka=\"\" />" + APlikSpozaPakietu + "<plik nazwa=\"opis.txt\" sciezka=\"dane\" /></pack>" },
                     new[] { "nowy.txt", "nowa wersja" },
                     new[] { "opis.txt", "opis danych" } })
                 {
@@ -67,6 +69,30 @@ namespace Przyrosty.Tests
                 {
                     if (!proces.HasExited) proces.Kill();
                 }
+            }
+        }
+
+        [Fact]
+        public void NieskopiowanyPlikZostawiaTempIKonczySieBledem()
+        {
+            string program = PrzygotujProgram();
+            using (SerwerTestowy serwer = new SerwerTestowy())
+            {
+                serwer.Pliki["PrzyrostyUpdatePack.zip"] = Pakiet("<plik nazwa=\"brak.txt\" sciezka=\"\" />");
+                AktualizatorPrzyrosty.fAktualizatorPrzyrosty okno = new AktualizatorPrzyrosty.fAktualizatorPrzyrosty();
+                IntPtr uchwyt = okno.Handle;
+                foreach (string[] pole in new[] { new[] { "FKatalogPROGRAM", program }, new[] { "ADRES_SERWERA_ZIP", serwer.Adres }, new[] { "FPlikLOG", Path.Combine(program, "update", "log.txt") } })
+                    okno.GetType().GetField(pole[0], BindingFlags.NonPublic | BindingFlags.Instance).SetValue(okno, pole[1]);
+                Wspolne.FZamknieteOkna.Clear();
+
+                using (Wspolne.Odpowiadaj(DialogResult.OK))
+                    okno.GetType().GetMethod("Download", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(okno, null);
+
+                Assert.Equal(new[] { "MessageBoxForm: Błąd aktualizacji", "MessageBoxForm: Błąd aktualizacji" }, Wspolne.FZamknieteOkna);
+                Assert.True(File.Exists(Path.Combine(program, "dane", "opis.txt")));
+                Assert.True(Directory.Exists(Path.Combine(program, "update", "temp")));
+                Assert.Contains("Nie skopiowano wszystkich plików aktualizacji", File.ReadAllText(Path.Combine(program, "update", "log.txt")));
+                okno.Dispose();
             }
         }
 

@@ -132,6 +132,22 @@ namespace Przyrosty.Tests
         }
 
         [Fact]
+        public void RekordBezWymaganegoAtrybutuNieZostajeWDanych()
+        {
+            string plik = Eksportuj(Wspolne.Rekord(1, 2026, 1, "kontrola", "1"), Wspolne.Rekord(2, 2026, 1, "kontrola", "1"));
+            XmlDocument eksport = new XmlDocument();
+            eksport.Load(plik);
+            eksport.SelectNodes("/dane/rekordy/przyrost")[1].ChildNodes[1].Attributes.RemoveNamedItem("r3");
+            eksport.Save(plik);
+            string dane = Folder("b");
+
+            string log = Importuj(plik);
+
+            Assert.Contains("Liczba dodanych sprawozdań: 1", log);
+            Assert.Equal(new[] { "2" }, Rekordy(dane).Select(r => r["nrdomu"].InnerText));
+        }
+
+        [Fact]
         public void WlasnyDaneXmlZDomyslnegoFolderuNieTrafiaNaListe()
         {
             TParametr.FParamFolderDaneWartosc = TParametr.DomyslnaSciezkaUsera + "\\dane" + Path.DirectorySeparatorChar;
