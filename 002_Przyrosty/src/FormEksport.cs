@@ -90,16 +90,16 @@ namespace Przyrosty
                     {
                         Directory.CreateDirectory(folder);
                     }
-                    if(File.Exists(fileName))
-                    {
-                        File.WriteAllText(fileName,"");
-                    }
                     ((FormMain)(this.MdiParent)).UstawPasekValue(0);
                     ((FormMain)(this.MdiParent)).UstawPasekMaximum(FLiczbaWszystkichRekordow);
                     // The progress maximum is the count of all records, not only the matching
                     // ones, because GenerujZbiorXML255 steps the bar once for every /dane/rekord,
                     // including filtered ones.
                     FDOCEksport = GenerujZbiorXML255();
+                    if(File.Exists(fileName))
+                    {
+                        File.WriteAllText(fileName,"");
+                    }
                     FDOCEksport.Save(fileName);
                     // The portal button is enabled only after a file has been saved in this
                     // session.
@@ -121,7 +121,7 @@ namespace Przyrosty
                 { 
                     // Any failure ends up here. This includes a NullReferenceException from a
                     // record missing one of the elements that are read without a null check, and
-                    // the file is then not saved.
+                    // the file, with an earlier export in it, is then left as it was.
                     MessageBox.Show("Nie udało się wyeksportować danych: " + ex.Message ); }
                 finally { ButtonEksportuj.Enabled = true;
                           buttonZmienSciezke.Enabled = true;

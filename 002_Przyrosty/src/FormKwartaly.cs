@@ -442,6 +442,8 @@ namespace Przyrosty
         /// </summary>
         private void buttonUstawWszystkie_Click(object sender, EventArgs e)
         {
+            if (ComboBoxKwartalWszystkie.SelectedItem == null)
+                return;
             for (int i = 0; i < DataGridViewBudynki.Rows.Count; i++)
             {
                 DataGridViewBudynki[ColumnBudynekKwartal.Index, i].Value = (ComboBoxKwartalWszystkie.SelectedItem as TSlownikItem).Value;
@@ -453,6 +455,8 @@ namespace Przyrosty
         /// </summary>
         private void buttonUstawZaznaczone_Click(object sender, EventArgs e)
         {
+            if (ComboBoxKwartalWszystkie.SelectedItem == null)
+                return;
             for (int i = 0; i < DataGridViewBudynki.Rows.Count; i++)
             {
                 if (DataGridViewBudynki.Rows[i].Selected == true)

@@ -13,10 +13,12 @@ namespace Przyrosty
         }
         public static DialogResult Show(string AFormNaglowek, string ALabelPytanie, string AButtonTak, string AButtonNie, Color AKolor, Boolean ACzyToolTip)
         {
-            FormMessageBox FMsg = new FormMessageBox();
-            FMsg.UstawOpisy(AFormNaglowek, ALabelPytanie, AButtonTak, AButtonNie, AKolor, ACzyToolTip);
-            // Returns Yes or No from the buttons; closing the window any other way gives Cancel.
-            return FMsg.ShowDialog();
+            using (FormMessageBox FMsg = new FormMessageBox())
+            {
+                FMsg.UstawOpisy(AFormNaglowek, ALabelPytanie, AButtonTak, AButtonNie, AKolor, ACzyToolTip);
+                // Returns Yes or No from the buttons; closing the window any other way gives Cancel.
+                return FMsg.ShowDialog();
+            }
         }
         public void UstawOpisy(string AFormNaglowek, string ALabelPytanie, string AButtonTak, string AButtonNie, Color AKolor, Boolean ACzyToolTip)
         {

@@ -240,7 +240,7 @@ namespace Przyrosty
             //e-mail
             if (TextBoxEmail.Text.Length > 0)
             {
-                if (!TWspolne.CzyPoprawnyMail(TextBoxEmail.Text))
+                if (!TWspolne.CzyPoprawnyMail(TextBoxEmail.Text.Trim()))
                 {
                     Wynik = false;
                     UstawToolTipTextBox(TextBoxEmail, "Adres e-mail jest niepoprawny", true);
@@ -282,6 +282,7 @@ namespace Przyrosty
 
                     FormMain tmpFrm = new FormMain();
                     tmpFrm.SprawdzAktualizacje(false, false, false);        // zeby przeniosl tez pliki update-a
+                    tmpFrm.Dispose();
                 }
             } catch (Exception)
             {

@@ -360,14 +360,14 @@ namespace Przyrosty
 						}
 						else	// Jeśli to nie formularz 2B, 2C, to skasuj atrybuty budynków nowych.
 						{
-							// r2_l and r2_pow are not cleared here, so for scopes other than 1 and
-							// 3 they keep whatever they held before.
 							NodeXML["inwestor"].IsEmpty = true;
 							NodeXML["rmc"].IsEmpty = true;
 							NodeXML["rrk"].IsEmpty = true;
 							NodeXML["zmc"].IsEmpty = true;
 							NodeXML["zrk"].IsEmpty = true;
 							NodeXML["r2"].IsEmpty = true;
+							NodeXML["r2_l"].IsEmpty = true;
+							NodeXML["r2_pow"].IsEmpty = true;
 							NodeXML["r3"].IsEmpty = true;
 							NodeXML["r4"].IsEmpty = true;
 							NodeXML["r5"].IsEmpty = true;
@@ -539,7 +539,10 @@ namespace Przyrosty
 							}
 						}
 					}
-					catch { }
+					catch (Exception ex)
+					{
+						MessageBox.Show("Nie udało się zapisać wyniku kontroli: " + ex.Message);
+					}
 				}
 			}
 		}

@@ -479,9 +479,9 @@ namespace Przyrosty
 
         private void LinkLabelB07WyposazenieWszystko_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            CheckBoxB07Wyposazenie01.Checked = true;
+            CheckBoxB07Wyposazenie01.Checked = false;
             CheckBoxB07Wyposazenie02.Checked = true;
-            CheckBoxB07Wyposazenie03.Checked = true;
+            CheckBoxB07Wyposazenie03.Checked = false;
             CheckBoxB07Wyposazenie04.Checked = true;
             CheckBoxB07Wyposazenie05.Checked = true;
             CheckBoxB07Wyposazenie13.Checked = true;

@@ -296,8 +296,8 @@ namespace Przyrosty
 
 
                 // Every child of the root must carry a Nazwa attribute. Otherwise the lookup
-                // throws and the catch below clears the settings and deletes the file. Names that
-                // match no setting are left untouched.
+                // throws and the error reaches the caller. Names that match no setting are left
+                // untouched.
                 for (int indexNode = 0; indexNode <= FRootNode.ChildNodes.Count - 1; indexNode++)
                 {
                     if (FRootNode.ChildNodes[indexNode].Attributes[TParametr.PARAM_ATRYBUT_NAZWA].Value == FParamCzyUstawioneNazwa)
@@ -375,10 +375,9 @@ namespace Przyrosty
             }
             catch
             {
-                // On any failure the in-memory settings are reset and the file is removed. The
-                // next load then recreates it with default values.
-                CzyscParametry();
-                System.IO.File.Delete(FSciezkaParamteryKrajowe);
+                // On any failure the in-memory settings are kept, the file is not removed, and
+                // the caller gets the error.
+                throw;
             }
         }
 
@@ -501,8 +500,8 @@ namespace Przyrosty
 
             catch
             {
-                // The file is deleted here just as in ZapiszParametry, and the register check
-                // below still runs with the cleared values.
+                // The unreadable file is deleted, and the register check below still runs with
+                // the cleared values.
                 CzyscParametry();
                 System.IO.File.Delete(FSciezkaParamteryKrajowe);
             }

@@ -232,13 +232,11 @@ namespace Przyrosty
                     System.IO.FileInfo fi2 = new System.IO.FileInfo(APlikDocelowy);
                     if (fi1.Length > fi2.Length)
                     {
-                        fi2.Delete();
                         fi1.CopyTo(APlikDocelowy, true);
                     }
                 }
                 else
                 {
-                    System.IO.File.Delete(APlikDocelowy);
                     System.IO.File.Copy(APlikZrodlowy, APlikDocelowy, true);
                 }
             }
@@ -253,7 +251,7 @@ namespace Przyrosty
             bool Result = true;
             if (AMail.Length > 0)
             {
-                System.Text.RegularExpressions.Regex rx = new System.Text.RegularExpressions.Regex(@"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+                System.Text.RegularExpressions.Regex rx = new System.Text.RegularExpressions.Regex(@"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
                 if (!rx.IsMatch(AMail))
                 {
                     Result = false;
