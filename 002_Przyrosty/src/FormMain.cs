@@ -27,6 +27,9 @@ namespace Przyrosty
         {
             UstawOpisParametrow();
             SprawdzAktualizacje(false, false, true);
+            // po wyborze aktualizacji okno jest juz zamkniete
+            if (IsDisposed)
+                return;
 
             // okres sprawozdawczy to poprzedni kwartał
             int RokSprawozdawczy = DateTime.Now.Year;

@@ -30,7 +30,7 @@ namespace Przyrosty.Tests
             {
                 FormMain okno = Przygotuj(serwer, "2.0.1");
                 using (Wspolne.Odpowiadaj(DialogResult.Yes))
-                    okno.SprawdzAktualizacje(false, false, true);
+                    okno.Show();
                 Assert.Equal(new[] { "FormMessageBox: Aktualizacja" }, Wspolne.FZamknieteOkna);
                 Assert.True(okno.IsDisposed);
                 try
