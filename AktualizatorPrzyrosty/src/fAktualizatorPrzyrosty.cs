@@ -15,7 +15,7 @@ namespace AktualizatorPrzyrosty
 {
 	public class fAktualizatorPrzyrosty : Form
 	{
-		private delegate void UpdateProgessCallback(long BytesRead, long TotalBytes);
+		private delegate void UpdateProgressCallback(long BytesRead, long TotalBytes);
 
 		private const string FKatalogUPDATE = "\\update\\";
 
@@ -219,13 +219,12 @@ namespace AktualizatorPrzyrosty
 		{
 			InitializeComponent();
 			FCzyTrwaAktualizacja = false;
-			DirectoryInfo parent = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent;
-			FKatalogPROGRAM = parent.FullName;
+			FKatalogPROGRAM = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.FullName;
 			if (FKatalogPROGRAM.EndsWith("\\"))
 			{
 				FKatalogPROGRAM = FKatalogPROGRAM.Remove(FKatalogPROGRAM.Length - 1);
 			}
-			FPlikLOG = FKatalogPROGRAM + "\\update\\_update_errors_" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss") + ".log";
+			FPlikLOG = FKatalogPROGRAM + FKatalogUPDATE + "_update_errors_" + DateTime.Now.ToString("yyyy_MM_dd_HH_mm_ss") + ".log";
 			string[] commandLineArgs = Environment.GetCommandLineArgs();
 			if (commandLineArgs.Length > 2)
 			{
@@ -275,18 +274,18 @@ namespace AktualizatorPrzyrosty
 
 		private void Loguj(string ATresc)
 		{
-			string text = "";
+			string zawartosc = "";
 			if (File.Exists(FPlikLOG))
 			{
-				text = File.ReadAllText(FPlikLOG);
+				zawartosc = File.ReadAllText(FPlikLOG);
 			}
 			if (ATresc == null || ATresc.Trim().Length == 0)
 			{
-				text += Environment.NewLine;
+				zawartosc += Environment.NewLine;
 			}
 			else
 			{
-				text = text + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "  ::  " + ATresc + Environment.NewLine;
+				zawartosc = zawartosc + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "  ::  " + ATresc + Environment.NewLine;
 			}
 			try
 			{
@@ -294,7 +293,7 @@ namespace AktualizatorPrzyrosty
 				{
 					File.Delete(FPlikLOG);
 				}
-				File.WriteAllText(FPlikLOG, text);
+				File.WriteAllText(FPlikLOG, zawartosc);
 			}
 			catch
 			{
@@ -326,9 +325,7 @@ namespace AktualizatorPrzyrosty
 		{
 			try
 			{
-				Process[] processesByName = Process.GetProcessesByName(ANazwaProcesu);
-				Process[] array = processesByName;
-				foreach (Process process in array)
+				foreach (Process process in Process.GetProcessesByName(ANazwaProcesu))
 				{
 					process.Kill();
 					process.WaitForExit();
@@ -345,32 +342,31 @@ namespace AktualizatorPrzyrosty
 			if (ADRES_SERWERA_ZIP.Length > 0)
 			{
 				SetInfo(TInfo.POBIERANIE, "Przygotowanie do pobrania aktualizacji");
-				bool flag = false;
-				string uriString = ADRES_SERWERA_ZIP + "PrzyrostyUpdatePack.zip";
-				string fileName = FKatalogPROGRAM + "\\update\\PrzyrostyUpdatePack.zip";
+				bool czyPobrano = false;
+				string adresPakietu = ADRES_SERWERA_ZIP + FPlikSerwerAktualizacjaZIP;
+				string plikPakietu = FKatalogPROGRAM + FKatalogUPDATE + FPlikSerwerAktualizacjaZIP;
 				WebClient webClient = new WebClient();
 				try
 				{
 					ServicePointManager.SecurityProtocol = (SecurityProtocolType.Tls | SecurityProtocolType.Tls12);
-					webRequest = (HttpWebRequest)WebRequest.Create(uriString);
+					webRequest = (HttpWebRequest)WebRequest.Create(adresPakietu);
 					webRequest.CachePolicy = new RequestCachePolicy(RequestCacheLevel.NoCacheNoStore);
 					webRequest.Credentials = CredentialCache.DefaultNetworkCredentials;
 					webResponse = (HttpWebResponse)webRequest.GetResponse();
 					try
 					{
 						long contentLength = webResponse.ContentLength;
-						strResponse = webClient.OpenRead(uriString);
-						strLocal = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.None);
-						int num = 0;
+						strResponse = webClient.OpenRead(adresPakietu);
+						strLocal = new FileStream(plikPakietu, FileMode.Create, FileAccess.Write, FileShare.None);
+						int liczbaBajtow = 0;
 						byte[] buffer = new byte[2048];
 						SetInfo(TInfo.POBIERANIE, "Trwa pobieranie aktualizacji");
-						while ((num = strResponse.Read(buffer, 0, buffer.Length)) > 0)
+						while ((liczbaBajtow = strResponse.Read(buffer, 0, buffer.Length)) > 0)
 						{
-							strLocal.Write(buffer, 0, num);
-							UpdateProgessCallback d = UpdateProgress;
-							Invoke(d, strLocal.Length, contentLength);
+							strLocal.Write(buffer, 0, liczbaBajtow);
+							Invoke(new UpdateProgressCallback(UpdateProgress), strLocal.Length, contentLength);
 						}
-						flag = true;
+						czyPobrano = true;
 						SetInfo(TInfo.POBIERANIE, "Zakończono pobieranie aktualizacji");
 					}
 					catch (Exception ex)
@@ -392,22 +388,22 @@ namespace AktualizatorPrzyrosty
 						webResponse.Close();
 					}
 				}
-				catch (Exception ex2)
+				catch (Exception ex)
 				{
-					Loguj("GetResponse: " + ex2.Message);
-					SetInfo(TInfo.BLAD, ex2.Message);
+					Loguj("GetResponse: " + ex.Message);
+					SetInfo(TInfo.BLAD, ex.Message);
 					MessageBox.Show("Błąd: Nie udało się połączyć z serwerem aktualizacji.", "Błąd aktualizacji", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				}
 				webClient.Dispose();
-				if (flag)
+				if (czyPobrano)
 				{
-					bool flag2 = false;
+					bool czyRozpakowano = false;
 					try
 					{
 						SetInfo(TInfo.KOPIOWANIE, "Rozpakowywanie aktualizacji");
-						using (ZipFile zipFile = ZipFile.Read(fileName))
+						using (ZipFile zipFile = ZipFile.Read(plikPakietu))
 						{
-							string katalogTemp = FKatalogPROGRAM + "\\update\\\\temp\\";
+							string katalogTemp = FKatalogPROGRAM + FKatalogUPDATE + FKatalogTEMP;
 							foreach (ZipEntry zipEntry in zipFile)
 							{
 								if (!CzyWewnatrzKatalogu(katalogTemp, Path.Combine(katalogTemp, zipEntry.FileName.Replace('/', '\\'))))
@@ -417,21 +413,21 @@ namespace AktualizatorPrzyrosty
 							}
 							zipFile.ExtractAll(katalogTemp, ExtractExistingFileAction.OverwriteSilently);
 						}
-						if (File.Exists(fileName))
+						if (File.Exists(plikPakietu))
 						{
-							File.Delete(fileName);
+							File.Delete(plikPakietu);
 						}
-						flag2 = true;
+						czyRozpakowano = true;
 						SetInfo(TInfo.KOPIOWANIE, "Zakończono rozpakowywanie aktualizacji");
 					}
-					catch (Exception ex3)
+					catch (Exception ex)
 					{
-						Loguj("Rozpakowywanie: " + ex3.Message);
-						SetInfo(TInfo.BLAD, ex3.Message);
-						flag2 = false;
+						Loguj("Rozpakowywanie: " + ex.Message);
+						SetInfo(TInfo.BLAD, ex.Message);
+						czyRozpakowano = false;
 						MessageBox.Show("Błąd: Nie udało się rozpakować pobranej aktualizacji.", "Błąd aktualizacji", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					}
-					if (flag2)
+					if (czyRozpakowano)
 					{
 						try
 						{
@@ -439,35 +435,35 @@ namespace AktualizatorPrzyrosty
 							UsunProces("Przyrosty.vshost");
 							SetInfo(TInfo.KOPIOWANIE, "Kopiowanie plików");
 							XmlDocument xmlDocument = new XmlDocument();
-							xmlDocument.Load(FKatalogPROGRAM + "\\update\\\\temp\\_PackInfo.xml");
+							xmlDocument.Load(FKatalogPROGRAM + FKatalogUPDATE + FKatalogTEMP + FPlikPackXML);
 							XmlNodeList xmlNodeList = xmlDocument.SelectNodes("/pack/plik");
 							Invoke(new Action(() => ProgressBarKopiowanie.Maximum = xmlNodeList.Count));
-							bool flag3 = true;
-							foreach (XmlNode item in xmlNodeList)
+							bool czySkopiowanoWszystkie = true;
+							foreach (XmlNode plik in xmlNodeList)
 							{
 								try
 								{
-									string sourceFileName = FKatalogPROGRAM + "\\update\\\\temp\\" + item.Attributes["nazwa"].Value;
-									string destFileName = FKatalogPROGRAM + "\\" + ((item.Attributes["sciezka"].Value.Trim().Length > 0) ? (item.Attributes["sciezka"].Value + "\\") : "") + item.Attributes["nazwa"].Value;
-									if (!CzyWewnatrzKatalogu(FKatalogPROGRAM + "\\update\\\\temp\\", sourceFileName) || !CzyWewnatrzKatalogu(FKatalogPROGRAM, destFileName))
+									string plikZrodlowy = FKatalogPROGRAM + FKatalogUPDATE + FKatalogTEMP + plik.Attributes["nazwa"].Value;
+									string plikDocelowy = FKatalogPROGRAM + "\\" + ((plik.Attributes["sciezka"].Value.Trim().Length > 0) ? (plik.Attributes["sciezka"].Value + "\\") : "") + plik.Attributes["nazwa"].Value;
+									if (!CzyWewnatrzKatalogu(FKatalogPROGRAM + FKatalogUPDATE + FKatalogTEMP, plikZrodlowy) || !CzyWewnatrzKatalogu(FKatalogPROGRAM, plikDocelowy))
 									{
-										throw new IOException("Nieprawidłowa ścieżka pliku: " + item.Attributes["nazwa"].Value);
+										throw new IOException("Nieprawidłowa ścieżka pliku: " + plik.Attributes["nazwa"].Value);
 									}
-									if (File.Exists(destFileName))
+									if (File.Exists(plikDocelowy))
 									{
-										File.Delete(destFileName);
+										File.Delete(plikDocelowy);
 									}
-									File.Move(sourceFileName, destFileName);
+									File.Move(plikZrodlowy, plikDocelowy);
 								}
-								catch (Exception ex4)
+								catch (Exception ex)
 								{
-									flag3 = false;
-									Loguj("Kopiowanie: " + ex4.Message);
-									MessageBox.Show("Błąd: Nie udało się skopiować pliku " + item.Attributes["nazwa"].Value + ". Odmowa dostępu.", "Błąd aktualizacji", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+									czySkopiowanoWszystkie = false;
+									Loguj("Kopiowanie: " + ex.Message);
+									MessageBox.Show("Błąd: Nie udało się skopiować pliku " + plik.Attributes["nazwa"].Value + ". Odmowa dostępu.", "Błąd aktualizacji", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 								}
 								_Krok();
 							}
-							if (!flag3)
+							if (!czySkopiowanoWszystkie)
 							{
 								throw new IOException("Nie skopiowano wszystkich plików aktualizacji");
 							}
@@ -475,19 +471,19 @@ namespace AktualizatorPrzyrosty
 							SetInfo(TInfo.KOPIOWANIE, "Usuwanie plików tymczasowych");
 							try
 							{
-								Directory.Delete(FKatalogPROGRAM + "\\update\\\\temp\\", recursive: true);
+								Directory.Delete(FKatalogPROGRAM + FKatalogUPDATE + FKatalogTEMP, recursive: true);
 							}
-							catch (Exception ex5)
+							catch (Exception ex)
 							{
-								Loguj("Usuwanie: " + ex5.Message);
+								Loguj("Usuwanie: " + ex.Message);
 								MessageBox.Show("Błąd: Nie udało się usunąć danych tymczasowych.", "Błąd aktualizacji", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 							}
 							MessageBox.Show("Aktualizacja przebiegła pomyślnie. Proszę ponownie uruchomić aplikację.", "Aktualizacja zakończona", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 						}
-						catch (Exception ex6)
+						catch (Exception ex)
 						{
-							Loguj("Błąd: " + ex6.Message);
-							SetInfo(TInfo.BLAD, ex6.Message);
+							Loguj("Błąd: " + ex.Message);
+							SetInfo(TInfo.BLAD, ex.Message);
 							MessageBox.Show("Błąd: Nie udało się zaktualizować aplikacji.", "Błąd aktualizacji", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 						}
 					}
