@@ -257,21 +257,21 @@ namespace Przyrosty
         /// </summary>
         public static void ZapiszParametry()
         {
-            string FSciezkaParamteryKrajowe = DomyslnaSciezkaUsera + TParametr.FKatalogDANE + TParametr.FPlikParametry;
+            string FSciezkaParametry = DomyslnaSciezkaUsera + TParametr.FKatalogDANE + TParametr.FPlikParametry;
             XmlDocument FPlikWczytany = new XmlDocument();
             FPlikWczytany.XmlResolver = null;
 
 
             // A missing file is created with default values first, so the load below always has a
             // document to update.
-            if (!System.IO.File.Exists(FSciezkaParamteryKrajowe))
+            if (!System.IO.File.Exists(FSciezkaParametry))
             {
                 UtworzPlikParametry();
             }
 
             try
             {
-                FPlikWczytany.LoadXml(System.IO.File.ReadAllText(FSciezkaParamteryKrajowe));
+                FPlikWczytany.LoadXml(System.IO.File.ReadAllText(FSciezkaParametry));
                 // Index 1 is taken because index 0 is the XML declaration written by
                 // UtworzPlikParametry. A file without that declaration would point this at the
                 // wrong node.
@@ -367,11 +367,11 @@ namespace Przyrosty
 
                 }
 
-                FPlikWczytany.Save(FSciezkaParamteryKrajowe);
+                FPlikWczytany.Save(FSciezkaParametry);
                 // The file is read back and written again through File.WriteAllText, which writes
                 // UTF-8 without a byte order mark. ReadAllText drops any mark that
                 // XmlDocument.Save wrote.
-                System.IO.File.WriteAllText(FSciezkaParamteryKrajowe, System.IO.File.ReadAllText(FSciezkaParamteryKrajowe));
+                System.IO.File.WriteAllText(FSciezkaParametry, System.IO.File.ReadAllText(FSciezkaParametry));
             }
             catch
             {
@@ -407,20 +407,20 @@ namespace Przyrosty
         {
             CzyscParametry();
 
-            string FSciezkaParamteryKrajowe = DomyslnaSciezkaUsera + TParametr.FKatalogDANE + TParametr.FPlikParametry;
+            string FSciezkaParametry = DomyslnaSciezkaUsera + TParametr.FKatalogDANE + TParametr.FPlikParametry;
             XmlDocument FPlikWczytany = new XmlDocument();
             FPlikWczytany.XmlResolver = null;
 
             // Creating the file first means a first run reads the defaults written by
             // UtworzPlikParametry, not empty settings.
-            if (!System.IO.File.Exists(FSciezkaParamteryKrajowe))
+            if (!System.IO.File.Exists(FSciezkaParametry))
             {
                 UtworzPlikParametry();
             }
 
             try
             {
-                FPlikWczytany.LoadXml(System.IO.File.ReadAllText(FSciezkaParamteryKrajowe));
+                FPlikWczytany.LoadXml(System.IO.File.ReadAllText(FSciezkaParametry));
                 XmlNode FRootNode = FPlikWczytany.ChildNodes[1];
 
                 for (int indexNode = 0; indexNode <= FRootNode.ChildNodes.Count - 1; indexNode++)
@@ -503,7 +503,7 @@ namespace Przyrosty
                 // The unreadable file is deleted, and the register check below still runs with
                 // the cleared values.
                 CzyscParametry();
-                System.IO.File.Delete(FSciezkaParamteryKrajowe);
+                System.IO.File.Delete(FSciezkaParametry);
             }
 
             // This must run after the load so that FParamRegonWartosc is already known when it is
@@ -527,7 +527,7 @@ namespace Przyrosty
         /// </summary>
         private static void UtworzPlikParametry()
         {
-            string FSciezkaParamteryKrajowe = DomyslnaSciezkaUsera + TParametr.FKatalogDANE + TParametr.FPlikParametry;
+            string FSciezkaParametry = DomyslnaSciezkaUsera + TParametr.FKatalogDANE + TParametr.FPlikParametry;
 
             XmlDocument FPlikWczytany = new XmlDocument();
             XmlNode docNode = FPlikWczytany.CreateXmlDeclaration("1.0", null, null);
@@ -576,11 +576,11 @@ namespace Przyrosty
             paramAtrNazwa = FPlikWczytany.CreateAttribute(PARAM_ATRYBUT_NAZWA);
             paramAtrNazwa.Value = FParamKwartalNazwa;
             paramAtrWartosc = FPlikWczytany.CreateAttribute(PARAM_ATRYBUT_WARTOSC);
-            int kwartalOdtwarzany = TWspolne.MiesiacToKwartal(DateTime.Now.Month);
+            int kwartalBiezacy = TWspolne.MiesiacToKwartal(DateTime.Now.Month);
             // The default is the previous quarter of the current year. In Q1 it stays 1 instead of
             // wrapping to the previous year. May gives quarter 2 and writes "1". February gives
             // quarter 1 and writes "1".
-            paramAtrWartosc.Value = kwartalOdtwarzany > TParametr.MIN_KWARTAL ? (kwartalOdtwarzany - 1).ToString() : kwartalOdtwarzany.ToString();
+            paramAtrWartosc.Value = kwartalBiezacy > TParametr.MIN_KWARTAL ? (kwartalBiezacy - 1).ToString() : kwartalBiezacy.ToString();
 
             paramNode.Attributes.Append(paramAtrNazwa);
             paramNode.Attributes.Append(paramAtrWartosc);
@@ -692,8 +692,8 @@ namespace Przyrosty
 
             // Same rewrite as in ZapiszParametry, so a new file gets the same encoding as an
             // updated one.
-            FPlikWczytany.Save(FSciezkaParamteryKrajowe);
-            System.IO.File.WriteAllText(FSciezkaParamteryKrajowe, System.IO.File.ReadAllText(FSciezkaParamteryKrajowe));
+            FPlikWczytany.Save(FSciezkaParametry);
+            System.IO.File.WriteAllText(FSciezkaParametry, System.IO.File.ReadAllText(FSciezkaParametry));
         }
 
         /// <summary>
