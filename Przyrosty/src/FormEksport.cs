@@ -42,9 +42,9 @@ namespace Przyrosty
             FDOCDane = new XmlDocument();
             // The file name is joined directly to the folder value, so that value must end with a
             // path separator.
-            if ( File.Exists( TParametr.FParamFolderDaneWartosc + "dane.xml" ) )
+            if ( File.Exists( TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane ) )
             {
-                FDOCDane.Load( TParametr.FParamFolderDaneWartosc + "dane.xml" );
+                FDOCDane.Load( TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane );
                 WczytajInfoDane();
             }
             else
@@ -223,7 +223,7 @@ namespace Przyrosty
                     przyrostNode.Attributes["nazwa_miej"]    .Value = rek["nazwa_miej"].InnerText;
                     przyrostNode.Attributes["nazwrm"]        .Value = rek["nazwrm"].InnerText;
                     // A street symbol of "00000" is exported as an empty value.
-                    przyrostNode.Attributes["sym_u"]         .Value = rek["sym_u"    ].InnerText == "00000" ? "" : rek["sym_u"].InnerText;
+                    przyrostNode.Attributes["sym_u"]         .Value = rek["sym_u"    ].InnerText == TParametr.ULICA_BRAK_SYMBOL ? "" : rek["sym_u"].InnerText;
                     przyrostNode.Attributes["cecha"]         .Value = rek["cecha"].InnerText;
                     przyrostNode.Attributes["nazwa_ul"]      .Value = rek["nazwa_ul"].InnerText;
                     przyrostNode.Attributes["index_kl"]      .Value = rek["index_kl"].InnerText;

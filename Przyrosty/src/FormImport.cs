@@ -148,7 +148,7 @@ namespace Przyrosty
         private bool CzyPlikNaLiscie(string APlik)
         {
             bool res = false;
-            if (Path.GetFullPath(APlik.Replace('\\', Path.DirectorySeparatorChar)) == Path.GetFullPath((TParametr.FParamFolderDaneWartosc + "dane.xml").Replace('\\', Path.DirectorySeparatorChar)))
+            if (Path.GetFullPath(APlik.Replace('\\', Path.DirectorySeparatorChar)) == Path.GetFullPath((TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane).Replace('\\', Path.DirectorySeparatorChar)))
             {
                 res = true;
             }
@@ -231,22 +231,22 @@ namespace Przyrosty
         /// </summary>
         int GetNowyNrFormularza(string ARegon, string ARok, string AKwartal)
         {
-            int maxID = 0;
-            int bieżacyID = 0;
+            int maxNrFormularza = 0;
+            int biezacyNrFormularza = 0;
 
             XmlNodeList docNodeList = FDOCDane.SelectNodes("/dane/rekord");
             foreach (XmlNode docNode in docNodeList)
             {
                 if (docNode["rok"].InnerText == ARok && docNode["kwartal"].InnerText == AKwartal && docNode["regon"].InnerText == ARegon)
                 {
-                    bieżacyID = TWspolne.StrToIntDef(docNode["nrform"].InnerText, 0);
-                    if (bieżacyID > maxID)
+                    biezacyNrFormularza = TWspolne.StrToIntDef(docNode["nrform"].InnerText, 0);
+                    if (biezacyNrFormularza > maxNrFormularza)
                     {
-                        maxID = bieżacyID;
+                        maxNrFormularza = biezacyNrFormularza;
                     }
                 }
             }
-            return maxID + 1;
+            return maxNrFormularza + 1;
         }
 
         /// <summary>
@@ -320,7 +320,7 @@ namespace Przyrosty
                                 }
                                 // "00000" is the value stored for "no street", so no street lookup
                                 // is made for it.
-                                if (sym_u.Length == 5 && sym_u != "00000")
+                                if (sym_u.Length == 5 && sym_u != TParametr.ULICA_BRAK_SYMBOL)
                                 {
                                     TUlica U = FormMain.ZnajdzWSlowniku(miejs, sym_u);
                                     if (U != null)
@@ -378,7 +378,7 @@ namespace Przyrosty
                 // A blank street symbol is replaced with "00000", the same value the import
                 // stores. Without this, a record stored from a blank source would never match that
                 // source again.
-                sym_u = (docNodeRekord["sym_u"].InnerText.Trim().Length == 0 ? "00000" : docNodeRekord["sym_u"].InnerText);
+                sym_u = (docNodeRekord["sym_u"].InnerText.Trim().Length == 0 ? TParametr.ULICA_BRAK_SYMBOL : docNodeRekord["sym_u"].InnerText);
                 nrdomu = docNodeRekord["nrdomu"].InnerText.Trim();
                 // Old-format files may lack nr_dzialki and nr_b_na_nier. The defaults "" and 1 are
                 // the same values the old-format import stores, so a re-imported record still
@@ -398,7 +398,7 @@ namespace Przyrosty
                 gmi = docNodeRekord.Attributes["gmi"].Value;
                 rodz = docNodeRekord.Attributes["rodz"].Value;
                 miejs = docNodeRekord.Attributes["miej_s"].Value;
-                sym_u = (docNodeRekord.Attributes["sym_u"].Value.Trim().Length == 0 ? "00000" : docNodeRekord.Attributes["sym_u"].Value);
+                sym_u = (docNodeRekord.Attributes["sym_u"].Value.Trim().Length == 0 ? TParametr.ULICA_BRAK_SYMBOL : docNodeRekord.Attributes["sym_u"].Value);
                 nrdomu = docNodeRekord.Attributes["nrdomu"].Value.Trim();
                 nr_dzialki = docNodeRekord.Attributes["nr_dzialki"].Value.Trim();
                 nr_b_na_nier = TWspolne.StrToIntDef(docNodeRekord.Attributes["nr_b_na_nier"].Value.Trim(), 1);
@@ -451,7 +451,7 @@ namespace Przyrosty
                     // nothing is saved. The progress maximum set next is the sum of the per-file
                     // counts plus one step per file, because each counted record steps the bar
                     // once and each file steps it once more after its loop.
-                    FDOCDane.Load(TParametr.FParamFolderDaneWartosc + "dane.xml");
+                    FDOCDane.Load(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane);
 
                     (MdiParent as FormMain).UstawPasekMaximum(GetSumaRekordow() + DataGridViewPliki.Rows.Count);
 
@@ -505,16 +505,16 @@ namespace Przyrosty
                                                 bool obslBudynek = true;
                                                 // The przyrost node is read by child position, not
                                                 // by name. Child 0 holds the main fields and itself
-                                                // contains the FormZZ block (child 0) and the UrzFin
-                                                // block (child 1). Child 1 holds the NPT fields. Any
+                                                // contains the Mieszkanie block (child 0) and the ObiektZZ
+                                                // block (child 1). Child 1 holds the B07 fields. Any
                                                 // extra element or comment node placed before these
                                                 // would shift the positions. Whitespace-only text is
                                                 // dropped by XmlDocument's default loading, so it
                                                 // does not shift them.
-                                                XmlNode docNodeBudynekFFK = docNodeBudynek.ChildNodes[0];
-                                                XmlNode docNodeBudynekNPT = docNodeBudynek.ChildNodes[1];
-                                                XmlNode docNodeBudynekFormZZ = docNodeBudynekFFK.ChildNodes[0];
-                                                XmlNode docNodeBudynekUrzFin = docNodeBudynekFFK.ChildNodes[1];
+                                                XmlNode docNodeBudynekWykaz = docNodeBudynek.ChildNodes[0];
+                                                XmlNode docNodeBudynekB07 = docNodeBudynek.ChildNodes[1];
+                                                XmlNode docNodeBudynekMieszkanie = docNodeBudynekWykaz.ChildNodes[0];
+                                                XmlNode docNodeBudynekObiektZZ = docNodeBudynekWykaz.ChildNodes[1];
 
                                                 // The building is logged before the duplicate check,
                                                 // so every handled record appears in the log before
@@ -709,7 +709,7 @@ namespace Przyrosty
                                                     nNewRekord.AppendChild(FDOCDane.CreateElement("r13"));              // 84
                                                     nNewRekord.AppendChild(FDOCDane.CreateElement("data_dod"));         // 85 
                                                     nNewRekord.AppendChild(FDOCDane.CreateElement("data_mod"));         // 86 
-                                                    XmlNode nGeneralRekord = FDOCDane.SelectSingleNode("/dane");
+                                                    XmlNode nDane = FDOCDane.SelectSingleNode("/dane");
                                                     // The new record is appended to /dane before its
                                                     // fields are filled. From here on it takes part in
                                                     // later CzyBudynekWDanych, GetNoweID and
@@ -719,7 +719,7 @@ namespace Przyrosty
                                                     // before nrform, the lookup on the nrform line
                                                     // already matches this record, but its still-empty
                                                     // nrform counts as 0 and does not raise the maximum.
-                                                    nGeneralRekord.AppendChild(nNewRekord);
+                                                    nDane.AppendChild(nNewRekord);
                                                     string[] nazwy = GetNazwySlownikowe(docNodeOgolne, docNodeBudynek);
                                                     nNewRekord["regon"].InnerText = docNodeOgolne.Attributes["regon"].Value;
                                                     nNewRekord["zakres"].InnerText = docNodeOgolne.Attributes["zakres"].Value;
@@ -754,7 +754,7 @@ namespace Przyrosty
                                                     // CzyBudynekWDanych applies the same rule, and
                                                     // GetNazwySlownikowe treats "00000" as having no
                                                     // street to look up.
-                                                    nNewRekord["sym_u"].InnerText = (docNodeBudynek.Attributes["sym_u"].Value.Trim().Length == 0 ? "00000" : docNodeBudynek.Attributes["sym_u"].Value);
+                                                    nNewRekord["sym_u"].InnerText = (docNodeBudynek.Attributes["sym_u"].Value.Trim().Length == 0 ? TParametr.ULICA_BRAK_SYMBOL : docNodeBudynek.Attributes["sym_u"].Value);
                                                     nNewRekord["cecha"].InnerText = nazwy[6];
                                                     nNewRekord["nazwa_ul"].InnerText = nazwy[7];
                                                     nNewRekord["index_kl"].InnerText = nazwy[8];
@@ -764,75 +764,75 @@ namespace Przyrosty
                                                     // In the przyrost layout, these building fields are
                                                     // read from the main child node, not from the
                                                     // przyrost node itself. The dwelling counts and
-                                                    // rooms come from FormZZ, the
-                                                    // collective-accommodation fields from UrzFin, and
-                                                    // the investor, dates and r-fields from NPT.
-                                                    nNewRekord["wadr"].InnerText = docNodeBudynekFFK.Attributes["wadr"].Value;
+                                                    // rooms come from Mieszkanie, the
+                                                    // collective-accommodation fields from ObiektZZ, and
+                                                    // the investor, dates and r-fields from B07.
+                                                    nNewRekord["wadr"].InnerText = docNodeBudynekWykaz.Attributes["wadr"].Value;
                                                     nNewRekord["adres_dod"].InnerText = docNodeBudynek.Attributes["adres_dod"].Value;
                                                     nNewRekord["zamk"].InnerText = docNodeBudynek.Attributes["zamk"].Value;
-                                                    nNewRekord["cz"].InnerText = docNodeBudynekFFK.Attributes["cz"].Value;
-                                                    nNewRekord["budow"].InnerText = docNodeBudynekFFK.Attributes["budow"].Value;
-                                                    nNewRekord["wlas"].InnerText = docNodeBudynekFFK.Attributes["wlas"].Value;
-                                                    nNewRekord["rbud"].InnerText = docNodeBudynekFFK.Attributes["rbud"].Value;
-                                                    nNewRekord["mieszk"].InnerText = docNodeBudynekFormZZ.Attributes["mieszk"].Value;
-                                                    nNewRekord["mieszk1"].InnerText = docNodeBudynekFormZZ.Attributes["mieszk1"].Value;
-                                                    nNewRekord["mieszk2"].InnerText = docNodeBudynekFormZZ.Attributes["mieszk2"].Value;
-                                                    nNewRekord["mieszk3"].InnerText = docNodeBudynekFormZZ.Attributes["mieszk3"].Value;
-                                                    nNewRekord["mieszk4"].InnerText = docNodeBudynekFormZZ.Attributes["mieszk4"].Value;
-                                                    nNewRekord["mieszk5"].InnerText = docNodeBudynekFormZZ.Attributes["mieszk5"].Value;
-                                                    nNewRekord["mieszk6"].InnerText = docNodeBudynekFormZZ.Attributes["mieszk6"].Value;
-                                                    nNewRekord["mieszk7"].InnerText = docNodeBudynekFormZZ.Attributes["mieszk7"].Value;
-                                                    nNewRekord["mieszk8"].InnerText = docNodeBudynekFormZZ.Attributes["mieszk8"].Value;
-                                                    nNewRekord["izby"].InnerText = docNodeBudynekFormZZ.Attributes["izby"].Value;
-                                                    nNewRekord["obiekt_zz"].InnerText = docNodeBudynekUrzFin.Attributes["obiekt_zz"].Value;
-                                                    nNewRekord["nazwa_zz"].InnerText = docNodeBudynekUrzFin.Attributes["nazwa_zz"].Value;
-                                                    nNewRekord["miejsca_zz"].InnerText = docNodeBudynekUrzFin.Attributes["miejsca_zz"].Value;
-                                                    nNewRekord["inwestor"].InnerText = docNodeBudynekNPT.Attributes["inwestor"].Value;
-                                                    nNewRekord["rmc"].InnerText = docNodeBudynekNPT.Attributes["rmc"].Value;
-                                                    nNewRekord["rrk"].InnerText = docNodeBudynekNPT.Attributes["rrk"].Value;
-                                                    nNewRekord["zmc"].InnerText = docNodeBudynekNPT.Attributes["zmc"].Value;
-                                                    nNewRekord["zrk"].InnerText = docNodeBudynekNPT.Attributes["zrk"].Value;
+                                                    nNewRekord["cz"].InnerText = docNodeBudynekWykaz.Attributes["cz"].Value;
+                                                    nNewRekord["budow"].InnerText = docNodeBudynekWykaz.Attributes["budow"].Value;
+                                                    nNewRekord["wlas"].InnerText = docNodeBudynekWykaz.Attributes["wlas"].Value;
+                                                    nNewRekord["rbud"].InnerText = docNodeBudynekWykaz.Attributes["rbud"].Value;
+                                                    nNewRekord["mieszk"].InnerText = docNodeBudynekMieszkanie.Attributes["mieszk"].Value;
+                                                    nNewRekord["mieszk1"].InnerText = docNodeBudynekMieszkanie.Attributes["mieszk1"].Value;
+                                                    nNewRekord["mieszk2"].InnerText = docNodeBudynekMieszkanie.Attributes["mieszk2"].Value;
+                                                    nNewRekord["mieszk3"].InnerText = docNodeBudynekMieszkanie.Attributes["mieszk3"].Value;
+                                                    nNewRekord["mieszk4"].InnerText = docNodeBudynekMieszkanie.Attributes["mieszk4"].Value;
+                                                    nNewRekord["mieszk5"].InnerText = docNodeBudynekMieszkanie.Attributes["mieszk5"].Value;
+                                                    nNewRekord["mieszk6"].InnerText = docNodeBudynekMieszkanie.Attributes["mieszk6"].Value;
+                                                    nNewRekord["mieszk7"].InnerText = docNodeBudynekMieszkanie.Attributes["mieszk7"].Value;
+                                                    nNewRekord["mieszk8"].InnerText = docNodeBudynekMieszkanie.Attributes["mieszk8"].Value;
+                                                    nNewRekord["izby"].InnerText = docNodeBudynekMieszkanie.Attributes["izby"].Value;
+                                                    nNewRekord["obiekt_zz"].InnerText = docNodeBudynekObiektZZ.Attributes["obiekt_zz"].Value;
+                                                    nNewRekord["nazwa_zz"].InnerText = docNodeBudynekObiektZZ.Attributes["nazwa_zz"].Value;
+                                                    nNewRekord["miejsca_zz"].InnerText = docNodeBudynekObiektZZ.Attributes["miejsca_zz"].Value;
+                                                    nNewRekord["inwestor"].InnerText = docNodeBudynekB07.Attributes["inwestor"].Value;
+                                                    nNewRekord["rmc"].InnerText = docNodeBudynekB07.Attributes["rmc"].Value;
+                                                    nNewRekord["rrk"].InnerText = docNodeBudynekB07.Attributes["rrk"].Value;
+                                                    nNewRekord["zmc"].InnerText = docNodeBudynekB07.Attributes["zmc"].Value;
+                                                    nNewRekord["zrk"].InnerText = docNodeBudynekB07.Attributes["zrk"].Value;
                                                     // r2 is shifted into a separate value range. Source
                                                     // 1–6 becomes 11–16, and anything else, including
                                                     // blank or non-numeric text, becomes "0". Example:
                                                     // "3" gives "13" and "9" gives "0".
-                                                    nNewRekord["r2"].InnerText = GetNowaWartosc(docNodeBudynekNPT.Attributes["r2"].Value, 1, 6, 10);
-                                                    // r2_l and r2_pow are optional attributes on NPT and
+                                                    nNewRekord["r2"].InnerText = GetNowaWartosc(docNodeBudynekB07.Attributes["r2"].Value, 1, 6, 10);
+                                                    // r2_l and r2_pow are optional attributes on B07 and
                                                     // are stored empty when absent.
-                                                    nNewRekord["r2_l"].InnerText = (docNodeBudynekNPT.Attributes["r2_l"] == null ? "" : docNodeBudynekNPT.Attributes["r2_l"].Value);
-                                                    nNewRekord["r2_pow"].InnerText = (docNodeBudynekNPT.Attributes["r2_pow"] == null ? "" : docNodeBudynekNPT.Attributes["r2_pow"].Value);
-                                                    nNewRekord["r3"].InnerText = docNodeBudynekNPT.Attributes["r3"].Value;
-                                                    nNewRekord["r4"].InnerText = docNodeBudynekNPT.Attributes["r4"].Value;
-                                                    nNewRekord["r5"].InnerText = docNodeBudynekNPT.Attributes["r5"].Value;
+                                                    nNewRekord["r2_l"].InnerText = (docNodeBudynekB07.Attributes["r2_l"] == null ? "" : docNodeBudynekB07.Attributes["r2_l"].Value);
+                                                    nNewRekord["r2_pow"].InnerText = (docNodeBudynekB07.Attributes["r2_pow"] == null ? "" : docNodeBudynekB07.Attributes["r2_pow"].Value);
+                                                    nNewRekord["r3"].InnerText = docNodeBudynekB07.Attributes["r3"].Value;
+                                                    nNewRekord["r4"].InnerText = docNodeBudynekB07.Attributes["r4"].Value;
+                                                    nNewRekord["r5"].InnerText = docNodeBudynekB07.Attributes["r5"].Value;
                                                     // Each r6 field is shifted by 100 when it is 1–14,
                                                     // and is otherwise "0". Example: "14" gives "114"
                                                     // and "15" gives "0". r6_1 to r6_8 are required
                                                     // attributes. A missing one throws, which ends this
                                                     // file through the per-file catch.
-                                                    nNewRekord["r6_1"].InnerText = GetNowaWartosc(docNodeBudynekNPT.Attributes["r6_1"].Value, 1, 14, 100);
-                                                    nNewRekord["r6_2"].InnerText = GetNowaWartosc(docNodeBudynekNPT.Attributes["r6_2"].Value, 1, 14, 100);
-                                                    nNewRekord["r6_3"].InnerText = GetNowaWartosc(docNodeBudynekNPT.Attributes["r6_3"].Value, 1, 14, 100);
-                                                    nNewRekord["r6_4"].InnerText = GetNowaWartosc(docNodeBudynekNPT.Attributes["r6_4"].Value, 1, 14, 100);
-                                                    nNewRekord["r6_5"].InnerText = GetNowaWartosc(docNodeBudynekNPT.Attributes["r6_5"].Value, 1, 14, 100);
-                                                    nNewRekord["r6_6"].InnerText = GetNowaWartosc(docNodeBudynekNPT.Attributes["r6_6"].Value, 1, 14, 100);
-                                                    nNewRekord["r6_7"].InnerText = GetNowaWartosc(docNodeBudynekNPT.Attributes["r6_7"].Value, 1, 14, 100);
-                                                    nNewRekord["r6_8"].InnerText = GetNowaWartosc(docNodeBudynekNPT.Attributes["r6_8"].Value, 1, 14, 100);
+                                                    nNewRekord["r6_1"].InnerText = GetNowaWartosc(docNodeBudynekB07.Attributes["r6_1"].Value, 1, 14, 100);
+                                                    nNewRekord["r6_2"].InnerText = GetNowaWartosc(docNodeBudynekB07.Attributes["r6_2"].Value, 1, 14, 100);
+                                                    nNewRekord["r6_3"].InnerText = GetNowaWartosc(docNodeBudynekB07.Attributes["r6_3"].Value, 1, 14, 100);
+                                                    nNewRekord["r6_4"].InnerText = GetNowaWartosc(docNodeBudynekB07.Attributes["r6_4"].Value, 1, 14, 100);
+                                                    nNewRekord["r6_5"].InnerText = GetNowaWartosc(docNodeBudynekB07.Attributes["r6_5"].Value, 1, 14, 100);
+                                                    nNewRekord["r6_6"].InnerText = GetNowaWartosc(docNodeBudynekB07.Attributes["r6_6"].Value, 1, 14, 100);
+                                                    nNewRekord["r6_7"].InnerText = GetNowaWartosc(docNodeBudynekB07.Attributes["r6_7"].Value, 1, 14, 100);
+                                                    nNewRekord["r6_8"].InnerText = GetNowaWartosc(docNodeBudynekB07.Attributes["r6_8"].Value, 1, 14, 100);
                                                     // r6_9 to r6_14 may be absent from the source.
                                                     // Absent gives "0", the same result as an
                                                     // out-of-range value.
-                                                    nNewRekord["r6_9"].InnerText = (docNodeBudynekNPT.Attributes["r6_9"] == null ? "0" : GetNowaWartosc(docNodeBudynekNPT.Attributes["r6_9"].Value, 1, 14, 100));
-                                                    nNewRekord["r6_10"].InnerText = (docNodeBudynekNPT.Attributes["r6_10"] == null ? "0" : GetNowaWartosc(docNodeBudynekNPT.Attributes["r6_10"].Value, 1, 14, 100));
-                                                    nNewRekord["r6_11"].InnerText = (docNodeBudynekNPT.Attributes["r6_11"] == null ? "0" : GetNowaWartosc(docNodeBudynekNPT.Attributes["r6_11"].Value, 1, 14, 100));
-                                                    nNewRekord["r6_12"].InnerText = (docNodeBudynekNPT.Attributes["r6_12"] == null ? "0" : GetNowaWartosc(docNodeBudynekNPT.Attributes["r6_12"].Value, 1, 14, 100));
-                                                    nNewRekord["r6_13"].InnerText = (docNodeBudynekNPT.Attributes["r6_13"] == null ? "0" : GetNowaWartosc(docNodeBudynekNPT.Attributes["r6_13"].Value, 1, 14, 100));
-                                                    nNewRekord["r6_14"].InnerText = (docNodeBudynekNPT.Attributes["r6_14"] == null ? "0" : GetNowaWartosc(docNodeBudynekNPT.Attributes["r6_14"].Value, 1, 14, 100));
-                                                    nNewRekord["r7"].InnerText = docNodeBudynekNPT.Attributes["r7"].Value;
-                                                    nNewRekord["r8"].InnerText = (docNodeBudynekNPT.Attributes["r8"] == null ? "" : docNodeBudynekNPT.Attributes["r8"].Value);
-                                                    nNewRekord["r9"].InnerText = (docNodeBudynekNPT.Attributes["r9"] == null ? "" : docNodeBudynekNPT.Attributes["r9"].Value);
-                                                    nNewRekord["r10"].InnerText = (docNodeBudynekNPT.Attributes["r10"] == null ? "" : docNodeBudynekNPT.Attributes["r10"].Value);
-                                                    nNewRekord["r11"].InnerText = (docNodeBudynekNPT.Attributes["r11"] == null ? "" : docNodeBudynekNPT.Attributes["r11"].Value);
-                                                    nNewRekord["r12"].InnerText = (docNodeBudynekNPT.Attributes["r12"] == null ? "" : docNodeBudynekNPT.Attributes["r12"].Value);
-                                                    nNewRekord["r13"].InnerText = (docNodeBudynekNPT.Attributes["r13"] == null ? "" : docNodeBudynekNPT.Attributes["r13"].Value);
+                                                    nNewRekord["r6_9"].InnerText = (docNodeBudynekB07.Attributes["r6_9"] == null ? "0" : GetNowaWartosc(docNodeBudynekB07.Attributes["r6_9"].Value, 1, 14, 100));
+                                                    nNewRekord["r6_10"].InnerText = (docNodeBudynekB07.Attributes["r6_10"] == null ? "0" : GetNowaWartosc(docNodeBudynekB07.Attributes["r6_10"].Value, 1, 14, 100));
+                                                    nNewRekord["r6_11"].InnerText = (docNodeBudynekB07.Attributes["r6_11"] == null ? "0" : GetNowaWartosc(docNodeBudynekB07.Attributes["r6_11"].Value, 1, 14, 100));
+                                                    nNewRekord["r6_12"].InnerText = (docNodeBudynekB07.Attributes["r6_12"] == null ? "0" : GetNowaWartosc(docNodeBudynekB07.Attributes["r6_12"].Value, 1, 14, 100));
+                                                    nNewRekord["r6_13"].InnerText = (docNodeBudynekB07.Attributes["r6_13"] == null ? "0" : GetNowaWartosc(docNodeBudynekB07.Attributes["r6_13"].Value, 1, 14, 100));
+                                                    nNewRekord["r6_14"].InnerText = (docNodeBudynekB07.Attributes["r6_14"] == null ? "0" : GetNowaWartosc(docNodeBudynekB07.Attributes["r6_14"].Value, 1, 14, 100));
+                                                    nNewRekord["r7"].InnerText = docNodeBudynekB07.Attributes["r7"].Value;
+                                                    nNewRekord["r8"].InnerText = (docNodeBudynekB07.Attributes["r8"] == null ? "" : docNodeBudynekB07.Attributes["r8"].Value);
+                                                    nNewRekord["r9"].InnerText = (docNodeBudynekB07.Attributes["r9"] == null ? "" : docNodeBudynekB07.Attributes["r9"].Value);
+                                                    nNewRekord["r10"].InnerText = (docNodeBudynekB07.Attributes["r10"] == null ? "" : docNodeBudynekB07.Attributes["r10"].Value);
+                                                    nNewRekord["r11"].InnerText = (docNodeBudynekB07.Attributes["r11"] == null ? "" : docNodeBudynekB07.Attributes["r11"].Value);
+                                                    nNewRekord["r12"].InnerText = (docNodeBudynekB07.Attributes["r12"] == null ? "" : docNodeBudynekB07.Attributes["r12"].Value);
+                                                    nNewRekord["r13"].InnerText = (docNodeBudynekB07.Attributes["r13"] == null ? "" : docNodeBudynekB07.Attributes["r13"].Value);
                                                     // Built by concatenation, so the parts must already
                                                     // have their fixed widths. Example: gmi "56" and
                                                     // rodz "7" give "567", and with woj "12" and pow
@@ -842,13 +842,13 @@ namespace Przyrosty
                                                     // Every imported record starts with kontrola "0",
                                                     // whatever the source held.
                                                     nNewRekord["kontrola"].InnerText = "0";
-                                                    nNewRekord["wrodz"].InnerText = (docNodeBudynekFFK.Attributes["wrodz"] == null ? "0" : docNodeBudynekFFK.Attributes["wrodz"].Value);
+                                                    nNewRekord["wrodz"].InnerText = (docNodeBudynekWykaz.Attributes["wrodz"] == null ? "0" : docNodeBudynekWykaz.Attributes["wrodz"].Value);
                                                     nNewRekord["geo"].InnerText = (docNodeBudynek.Attributes["geo"] == null ? "" : docNodeBudynek.Attributes["geo"].Value);
                                                     // When the source has no date added, the current
                                                     // local time is used. The escaped '-' and ':' are
                                                     // literal characters, so the separators do not
                                                     // depend on the culture's date and time separators.
-                                                    nNewRekord["data_dod"].InnerText = (docNodeBudynek.Attributes["data_dod"] == null ? DateTime.Now.ToString("yyyy\\-MM\\-dd HH\\:mm") : docNodeBudynek.Attributes["data_dod"].Value);
+                                                    nNewRekord["data_dod"].InnerText = (docNodeBudynek.Attributes["data_dod"] == null ? DateTime.Now.ToString(TWspolne.DATA_FORMAT) : docNodeBudynek.Attributes["data_dod"].Value);
                                                     // An absent modification date is stored empty rather
                                                     // than set to now.
                                                     nNewRekord["data_mod"].InnerText = (docNodeBudynek.Attributes["data_mod"] == null ? "" : docNodeBudynek.Attributes["data_mod"].Value);
@@ -1049,12 +1049,12 @@ namespace Przyrosty
                                                     nNewRekord.AppendChild(FDOCDane.CreateElement("r13"));              // 84
                                                     nNewRekord.AppendChild(FDOCDane.CreateElement("data_dod"));         // 85 
                                                     nNewRekord.AppendChild(FDOCDane.CreateElement("data_mod"));         // 86 
-                                                    XmlNode nGeneralRekord = FDOCDane.SelectSingleNode("/dane");
+                                                    XmlNode nDane = FDOCDane.SelectSingleNode("/dane");
                                                     // Appended before filling, for the same reasons as
                                                     // in the przyrost branch: later records in this run
                                                     // see it, and its empty nrform counts as 0 in
                                                     // GetNowyNrFormularza.
-                                                    nGeneralRekord.AppendChild(nNewRekord);
+                                                    nDane.AppendChild(nNewRekord);
                                                     string[] nazwy = GetNazwySlownikowe(docNodeOgolne, docNodeBudynek);
 
                                                     nNewRekord["regon"].InnerText = docNodeOgolne.Attributes["regon"].Value;
@@ -1080,7 +1080,7 @@ namespace Przyrosty
                                                     nNewRekord["miej_s"].InnerText = docNodeBudynek.Attributes["miej_s"].Value;
                                                     nNewRekord["nazwa_miej"].InnerText = nazwy[4];
                                                     nNewRekord["nazwrm"].InnerText = nazwy[5];
-                                                    nNewRekord["sym_u"].InnerText = (docNodeBudynek.Attributes["sym_u"].Value.Trim().Length == 0 ? "00000" : docNodeBudynek.Attributes["sym_u"].Value);
+                                                    nNewRekord["sym_u"].InnerText = (docNodeBudynek.Attributes["sym_u"].Value.Trim().Length == 0 ? TParametr.ULICA_BRAK_SYMBOL : docNodeBudynek.Attributes["sym_u"].Value);
                                                     nNewRekord["cecha"].InnerText = nazwy[6];
                                                     nNewRekord["nazwa_ul"].InnerText = nazwy[7];
                                                     nNewRekord["index_kl"].InnerText = nazwy[8];
@@ -1147,7 +1147,7 @@ namespace Przyrosty
                                                     nNewRekord["r11"].InnerText = (docNodeBudynek.Attributes["r11"] == null ? "" : docNodeBudynek.Attributes["r11"].Value);
                                                     nNewRekord["r12"].InnerText = (docNodeBudynek.Attributes["r12"] == null ? "" : docNodeBudynek.Attributes["r12"].Value);
                                                     nNewRekord["r13"].InnerText = (docNodeBudynek.Attributes["r13"] == null ? "" : docNodeBudynek.Attributes["r13"].Value);
-                                                    nNewRekord["data_dod"].InnerText = (docNodeBudynek.Attributes["data_dod"] == null ? DateTime.Now.ToString("yyyy\\-MM\\-dd HH\\:mm") : docNodeBudynek.Attributes["data_dod"].Value);
+                                                    nNewRekord["data_dod"].InnerText = (docNodeBudynek.Attributes["data_dod"] == null ? DateTime.Now.ToString(TWspolne.DATA_FORMAT) : docNodeBudynek.Attributes["data_dod"].Value);
                                                     nNewRekord["data_mod"].InnerText = (docNodeBudynek.Attributes["data_mod"] == null ? "" : docNodeBudynek.Attributes["data_mod"].Value);
 
                                                     nNewRekord = null;
@@ -1330,11 +1330,11 @@ namespace Przyrosty
                                                 nNewRekord.AppendChild(FDOCDane.CreateElement("r13"));              // 84
                                                 nNewRekord.AppendChild(FDOCDane.CreateElement("data_dod"));         // 85 
                                                 nNewRekord.AppendChild(FDOCDane.CreateElement("data_mod"));         // 86 
-                                                XmlNode nGeneralRekord = FDOCDane.SelectSingleNode("/dane");
+                                                XmlNode nDane = FDOCDane.SelectSingleNode("/dane");
                                                 // Appended before filling, as in the newer branches,
                                                 // so the duplicate check and the numbering for later
                                                 // records include it.
-                                                nGeneralRekord.AppendChild(nNewRekord);
+                                                nDane.AppendChild(nNewRekord);
                                                 string[] nazwy = GetNazwySlownikowe(null, docNodeBudynek);
 
                                                 nNewRekord["regon"].InnerText = docNodeBudynek["regon"].InnerText;
@@ -1361,7 +1361,7 @@ namespace Przyrosty
                                                 nNewRekord["miej_s"].InnerText = docNodeBudynek["miej_s"].InnerText;
                                                 nNewRekord["nazwa_miej"].InnerText = nazwy[4];
                                                 nNewRekord["nazwrm"].InnerText = nazwy[5];
-                                                nNewRekord["sym_u"].InnerText = (docNodeBudynek["sym_u"].InnerText.Trim().Length == 0 ? "00000" : docNodeBudynek["sym_u"].InnerText);
+                                                nNewRekord["sym_u"].InnerText = (docNodeBudynek["sym_u"].InnerText.Trim().Length == 0 ? TParametr.ULICA_BRAK_SYMBOL : docNodeBudynek["sym_u"].InnerText);
                                                 nNewRekord["cecha"].InnerText = nazwy[6];
                                                 nNewRekord["nazwa_ul"].InnerText = nazwy[7];
                                                 nNewRekord["index_kl"].InnerText = nazwy[8];
@@ -1435,7 +1435,7 @@ namespace Przyrosty
                                                 nNewRekord["r11"].InnerText = (docNodeBudynek["r11"] == null ? "" : docNodeBudynek["r11"].InnerText);
                                                 nNewRekord["r12"].InnerText = (docNodeBudynek["r12"] == null ? "" : docNodeBudynek["r12"].InnerText);
                                                 nNewRekord["r13"].InnerText = (docNodeBudynek["r13"] == null ? "" : docNodeBudynek["r13"].InnerText);
-                                                nNewRekord["data_dod"].InnerText = (docNodeBudynek["data_dod"] == null ? DateTime.Now.ToString("yyyy\\-MM\\-dd HH\\:mm") : docNodeBudynek["data_dod"].InnerText);
+                                                nNewRekord["data_dod"].InnerText = (docNodeBudynek["data_dod"] == null ? DateTime.Now.ToString(TWspolne.DATA_FORMAT) : docNodeBudynek["data_dod"].InnerText);
                                                 nNewRekord["data_mod"].InnerText = (docNodeBudynek["data_mod"] == null ? "" : docNodeBudynek["data_mod"].InnerText);
 
                                                 nNewRekord = null;
@@ -1478,7 +1478,7 @@ namespace Przyrosty
                     // Saved once, after all files, including files that failed or were cut short
                     // by a cancelled dialog. This is reached only when at least one file was
                     // listed and the data file loaded.
-                    FDOCDane.Save(TParametr.FParamFolderDaneWartosc + "dane.xml");
+                    FDOCDane.Save(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane);
                     Loguj("Liczba dodanych sprawozdań: " + lic.ToString());
                     Loguj("Liczba pominiętych sprawozdań: " + poc.ToString());
                 }
@@ -1517,10 +1517,10 @@ namespace Przyrosty
             string value = "0";
             if (AXMLValue != null)
             {
-                int wynik = TWspolne.StrToIntDef(AXMLValue, 0);
-                if (wynik >= AMin && wynik <= AMax)
+                int kod = TWspolne.StrToIntDef(AXMLValue, 0);
+                if (kod >= AMin && kod <= AMax)
                 {
-                    value = (wynik + AOffset).ToString();
+                    value = (kod + AOffset).ToString();
                 }
             }
             return value;

@@ -19,7 +19,7 @@ namespace Przyrosty
 
             // Checked only once, when the form opens. A file removed later fails inside the try in
             // ButtonKontrola_Click.
-            if (!System.IO.File.Exists(TParametr.FParamFolderDaneWartosc + "dane.xml"))
+            if (!System.IO.File.Exists(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane))
             {
                 this.ButtonKontrola.Enabled = false;
                 MessageBox.Show("Nie znaleziono pliku z danymi.");
@@ -75,7 +75,7 @@ namespace Przyrosty
             {
                 // Reloaded from disk on every run, so results reflect the current file. The same
                 // path is overwritten at the end.
-                FDOCDane.Load(TParametr.FParamFolderDaneWartosc + "dane.xml");
+                FDOCDane.Load(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane);
                 // The progress maximum counts all records, matching or not, because the bar steps
                 // once per record.
                 XmlNodeList REKORDs = FDOCDane.SelectNodes("/dane/rekord");
@@ -212,7 +212,7 @@ namespace Przyrosty
                             KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miejscowość", "Symbol miejscowości spoza słownika", KontrolaAkt, 3);
 
                         // 00000 and 99901 are accepted without a dictionary entry for the street.
-                        if (ulica == null && SymU != "00000" && SymU != "99901")
+                        if (ulica == null && SymU != TParametr.ULICA_BRAK_SYMBOL && SymU != TParametr.ULICA_NIENAZWANA_SYMBOL)
                             KontrolaAkt = this.DodajBlad(NrForm, Adres, "Ulica", "Symbol ulicy spoza słownika", KontrolaAkt, 3);
 
                         if (NrDzialki.Length == 0)
@@ -669,13 +669,13 @@ namespace Przyrosty
                                 // The floor count R3 > 0 guards the division. For example, 7 rooms
                                 // on 2 floors gives 3.5 and passes, while 3 rooms on 2 floors
                                 // gives 1.5 and warns.
-                                double Izb = R3;
-                                double Izb2 = Izby;
-                                if (Izb > 0)
+                                double Kondygnacje = R3;
+                                double LiczbaIzb = Izby;
+                                if (Kondygnacje > 0)
                                 {
-                                    double Izb3 = Izb2 / Izb;
-                                    if (Izb3 < 2)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Liczba izb na kondygnację (" + Izb3.ToString() + ") powinna być większa lub równa 2", KontrolaAkt, 2);
+                                    double IzbyNaKondygnacje = LiczbaIzb / Kondygnacje;
+                                    if (IzbyNaKondygnacje < 2)
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Liczba izb na kondygnację (" + IzbyNaKondygnacje.ToString() + ") powinna być większa lub równa 2", KontrolaAkt, 2);
                                 }
                             }
 
@@ -683,13 +683,13 @@ namespace Przyrosty
                             {
                                 // For example, 150 m2 on 2 floors gives 75 and passes. Exactly 20
                                 // still warns, because the test is <=.
-                                double Izb = R3;
-                                double Izb2 = R5;
-                                if (Izb > 0)
+                                double Kondygnacje = R3;
+                                double PowierzchniaUzytkowa = R5;
+                                if (Kondygnacje > 0)
                                 {
-                                    double Izb3 = Izb2 / Izb;
-                                    if (Izb3 <= 20)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Powierzchnia użytkowa", "Powierzchnia użytkowa mieszkań na kondygnację (" + Izb3.ToString() + ") powinna być większa od 20 m kw.", KontrolaAkt, 2);
+                                    double PowierzchniaNaKondygnacje = PowierzchniaUzytkowa / Kondygnacje;
+                                    if (PowierzchniaNaKondygnacje <= 20)
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Powierzchnia użytkowa", "Powierzchnia użytkowa mieszkań na kondygnację (" + PowierzchniaNaKondygnacje.ToString() + ") powinna być większa od 20 m kw.", KontrolaAkt, 2);
                                 }
                             }
 
@@ -715,7 +715,7 @@ namespace Przyrosty
 
                 // Reached only if the loop finished without an exception, so a failed run leaves
                 // the file unchanged on disk.
-                FDOCDane.Save(TParametr.FParamFolderDaneWartosc + "dane.xml");
+                FDOCDane.Save(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane);
 
                 // An empty grid also results when no record matches the parameters, and the "no
                 // errors" message is still shown.

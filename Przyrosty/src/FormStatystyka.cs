@@ -39,7 +39,7 @@ namespace Przyrosty
 
             // The file is checked for only once, here. Later refreshes call Load directly, which
             // throws if the file is gone by then.
-            if (File.Exists(TParametr.FParamFolderDaneWartosc + @"dane.xml"))
+            if (File.Exists(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane))
             {
                 WczytajStatystyki();
             }
@@ -77,7 +77,7 @@ namespace Przyrosty
 
             // The file is re-read on every refresh, so changes made on disk since the last load
             // are shown.
-            FDOCDane.Load(TParametr.FParamFolderDaneWartosc + @"dane.xml");
+            FDOCDane.Load(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane);
             XmlNodeList LDane = FDOCDane.SelectNodes(@"/dane/rekord");
 
             int mieszkania;
