@@ -153,8 +153,8 @@ namespace Przyrosty
 
 						// The new record is attached to the /dane root only after it is fully
 						// built; if /dane is absent this throws and nothing is saved.
-						XmlNode NodeXML2 = FDOCDane.SelectSingleNode("/dane");
-						NodeXML2.AppendChild(NodeXML);
+						XmlNode WezelDane = FDOCDane.SelectSingleNode("/dane");
+						WezelDane.AppendChild(NodeXML);
 					}
 
 					// Zapisz atrybuty
@@ -405,22 +405,22 @@ namespace Przyrosty
 							// Timestamps use a fixed yyyy-MM-dd HH:mm pattern with escaped
 							// separators, so culture settings cannot change the stored format.
 							// Adding a record also blanks the modification date.
-							NodeXML["data_dod"].InnerText = DateTime.Now.ToString(@"yyyy\-MM\-dd HH\:mm");
+							NodeXML["data_dod"].InnerText = DateTime.Now.ToString(TWspolne.DATA_FORMAT);
 							NodeXML["data_mod"].IsEmpty = true;						
 						}
 						else
 							if (FTrybEdycji == TTrybEdycji.Modyfikacja)
 						{
-							NodeXML["data_mod"].InnerText = DateTime.Now.ToString(@"yyyy\-MM\-dd HH\:mm");
+							NodeXML["data_mod"].InnerText = DateTime.Now.ToString(TWspolne.DATA_FORMAT);
 						}
 						
 						// The main file is saved first and then both backups are copied from it;
 						// the two copies differ only in the last argument to KopiujPlik.
-						FDOCDane.Save(TParametr.FParamFolderDaneWartosc + "dane.xml");
+						FDOCDane.Save(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane);
 
 						// Zrób kopie zapasowe formularzy.
-						TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + "dane.xml", TParametr.FParamFolderDaneWartosc + "dane_kopia_Z.xml", false);
-						TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + "dane.xml", TParametr.FParamFolderDaneWartosc + "dane_kopia_W.xml", true);
+						TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane, TParametr.FParamFolderDaneWartosc + TParametr.FPlikDaneKopiaZapis, false);
+						TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane, TParametr.FParamFolderDaneWartosc + TParametr.FPlikDaneKopiaZapisWiekszy, true);
 						
 						// Włącz podgląd danych
 						FTrybEdycji = TTrybEdycji.Podgląd;
@@ -530,7 +530,7 @@ namespace Przyrosty
 								if (Wezel["kontrola"].InnerText != kontrola.ToString())
 								{
 									Wezel["kontrola"].InnerText = kontrola.ToString();
-									FDOCDane.Save(TParametr.FParamFolderDaneWartosc + "dane.xml");
+									FDOCDane.Save(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane);
 
 									// Zmiana wyglądu ikonki bieżącego wiersza DataGridViewBudynki
 									DataGridViewBudynki.SelectedRows[0].Cells[ColumnBudynekKontrola.Index].Value = ImageListKontrola.Images[kontrola];
@@ -579,7 +579,7 @@ namespace Przyrosty
 		/// </summary>
 		private void PiszInfo()
 		{
-			PiszInfo("", 0);
+			PiszInfo("", (int)TXMLVAL.PodzialKontroli.upoNieznane);
 		}
 	}
 }

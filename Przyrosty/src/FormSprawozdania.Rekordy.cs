@@ -347,9 +347,9 @@ namespace Przyrosty
                     }
                 }
 
-                FDOCDane.Save(TParametr.FParamFolderDaneWartosc + "dane.xml");
-                TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + "dane.xml", TParametr.FParamFolderDaneWartosc + "dane_kopia_Z.xml", false);
-                TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + "dane.xml", TParametr.FParamFolderDaneWartosc + "dane_kopia_W.xml", true);
+                FDOCDane.Save(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane);
+                TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane, TParametr.FParamFolderDaneWartosc + TParametr.FPlikDaneKopiaZapis, false);
+                TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane, TParametr.FParamFolderDaneWartosc + TParametr.FPlikDaneKopiaZapisWiekszy, true);
 
                 FPoprzedniTrybEdycji = TTrybEdycji.Nic;
 

@@ -220,17 +220,17 @@ namespace Przyrosty {
           // Both values are checked as positive first, so this never divides by zero. Example: 250
           // m3 over 120 m2 gives about 2.08, below 2.5, which gives a warning. 300 m3 over 120 m2
           // gives 2.5, which passes.
-          Double lTmp = (Double)NumericUpDownB07Kubatura.Value/(Double)NumericUpDownB07Powierzchnia.Value;
-          if (lTmp < 2.5) {
+          Double lKubaturaNaPowierzchnie = (Double)NumericUpDownB07Kubatura.Value/(Double)NumericUpDownB07Powierzchnia.Value;
+          if (lKubaturaNaPowierzchnie < 2.5) {
             lRes = UstawToolTipBlad(NumericUpDownB07Kubatura, lRes, 2, "Stosunek kubatury budynku do powierzchni użytkowej (" +
-              lTmp.ToString() + ") powinien być większy lub równy 2.5", "Kubatura", TabPageB07);
+              lKubaturaNaPowierzchnie.ToString() + ") powinien być większy lub równy 2.5", "Kubatura", TabPageB07);
           }
         }
-        bool ATech = RadioButtonB07Technologia1.Checked || RadioButtonB07Technologia2.Checked || RadioButtonB07Technologia3.Checked ||
+        bool lTech = RadioButtonB07Technologia1.Checked || RadioButtonB07Technologia2.Checked || RadioButtonB07Technologia3.Checked ||
           RadioButtonB07Technologia4.Checked || RadioButtonB07Technologia5.Checked || RadioButtonB07Technologia6.Checked; 
         // For scope 3 the construction technology is always required. For scope 1 the block at the
         // end requires it only for new residential buildings.
-        if (FParamZakresWartosc == 3 && !ATech)
+        if (FParamZakresWartosc == 3 && !lTech)
           lRes = UstawToolTipBlad(PanelTechnologia, lRes,3, "Wybierz technologię wznoszenia", "Technologia", TabPageB07);
         if (RadioButtonB07Forma1.Checked) {
           // The storey limit depends on form: under 5 for form 1, under 20 for the others. Both
@@ -418,25 +418,25 @@ namespace Przyrosty {
         if (RadioButtonBudownictwoNowe.Checked && RadioButtonRodzajMieszkalny.Checked) {  
           // Rooms per storey. Example: 5 rooms on 3 storeys gives about 1.67, which is below 2 and
           // raises a warning. Storeys of 0, or text that does not parse, skip the check.
-          Double lTmp = StrToIntDef(comboBoxB07LiczbaKondygnacji.Text, 0);
-          Double lTmp2 = (Double)NumericUpDownLiczbaIzb.Value;
-          if (lTmp > 0) {
-            Double lTmp3 = lTmp2/lTmp;
-            if (lTmp3 < 2)
+          Double lKondygnacje = StrToIntDef(comboBoxB07LiczbaKondygnacji.Text, 0);
+          Double lIzby = (Double)NumericUpDownLiczbaIzb.Value;
+          if (lKondygnacje > 0) {
+            Double lIzbyNaKondygnacje = lIzby/lKondygnacje;
+            if (lIzbyNaKondygnacje < 2)
               lRes = UstawToolTipBlad(comboBoxB07LiczbaKondygnacji, lRes, 2, "Liczba izb na kondygnację (" +
-                lTmp3.ToString() + ") powinna być większa lub równa 2", "Liczba kondygnacji", TabPageB07);
+                lIzbyNaKondygnacje.ToString() + ") powinna być większa lub równa 2", "Liczba kondygnacji", TabPageB07);
           }
         }
         if (RadioButtonBudownictwoNowe.Checked && RadioButtonRodzajMieszkalny.Checked) {  
-          Double lTmp = StrToIntDef(comboBoxB07LiczbaKondygnacji.Text, 0);
-          Double lTmp2 = (Double)NumericUpDownB07Powierzchnia.Value;
-          if (lTmp > 0) {
+          Double lKondygnacje = StrToIntDef(comboBoxB07LiczbaKondygnacji.Text, 0);
+          Double lPowierzchnia = (Double)NumericUpDownB07Powierzchnia.Value;
+          if (lKondygnacje > 0) {
             // Usable area per storey must be strictly above 20. Exactly 60 m2 on 3 storeys gives
             // 20, which still warns.
-            Double lTmp3 = lTmp2/lTmp;
-            if (lTmp3 <= 20)
+            Double lPowierzchniaNaKondygnacje = lPowierzchnia/lKondygnacje;
+            if (lPowierzchniaNaKondygnacje <= 20)
               lRes = UstawToolTipBlad(NumericUpDownB07Powierzchnia, lRes, 2, "Powierzchnia użytkowa mieszkań na kondygnację (" +
-                lTmp3.ToString() + ") powinna być większa od 20 m kw.",
+                lPowierzchniaNaKondygnacje.ToString() + ") powinna być większa od 20 m kw.",
                 "Powierzchnia", TabPageB07);
           }
         }
@@ -453,14 +453,14 @@ namespace Przyrosty {
         // Rented flats and their area may not exceed the building totals. The count is parsed as
         // an integer here but as a decimal in the checks above.
         if (RadioButtonB07Forma3.Checked) {
-          Double lTmp = StrToIntDef(textBoxB07LiczbaMieszkWynajem.Text, 0);
-          Double lTmp2 = (Double)NumericUpDownLiczbaMieszkan.Value;
-          if (lTmp > lTmp2)
+          Double lMieszkaniaWynajem = StrToIntDef(textBoxB07LiczbaMieszkWynajem.Text, 0);
+          Double lMieszkania = (Double)NumericUpDownLiczbaMieszkan.Value;
+          if (lMieszkaniaWynajem > lMieszkania)
             lRes = UstawToolTipBlad(textBoxB07LiczbaMieszkWynajem, lRes, 3, "Liczba mieszkań na wynajem nie może być większa niż liczba wszystkich mieszkań w budynku.", "Liczba mieszkań na wynajem", TabPageB07);
 
-          Double lTmp3 = (Double)StrToDecimalDef(textBoxB07PowMieszkWynajem.Text, 0);
-          Double lTmp4 = (Double)NumericUpDownB07Powierzchnia.Value;
-          if (lTmp3 > lTmp4)
+          Double lPowierzchniaWynajem = (Double)StrToDecimalDef(textBoxB07PowMieszkWynajem.Text, 0);
+          Double lPowierzchnia = (Double)NumericUpDownB07Powierzchnia.Value;
+          if (lPowierzchniaWynajem > lPowierzchnia)
             lRes = UstawToolTipBlad(textBoxB07PowMieszkWynajem, lRes, 3, "Powierzchnia mieszkań na wynajem nie może być większa niż łączna powierzchnia wszystkich mieszkań w budynku.", "Powierzchnia mieszkań na wynajem", TabPageB07);
         }
       }

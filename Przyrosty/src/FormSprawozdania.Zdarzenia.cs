@@ -35,16 +35,16 @@ namespace Przyrosty
         /// <param name="AZakladka">Zakładka w formularzu w której znajduje się błąd</param>
         private int UstawToolTipBlad(Control AObiekt, int AKontrolaAktualna, int AKontrolaNowa, String ATresc, String APole, TabPage AZakladka)
         {
-            int LKontrolka = AKontrolaAktualna;
+            int LKontrola = AKontrolaAktualna;
             Color Red = Color.Red;
             Color Yellow = Color.Yellow;
             
             // Once a field has reached level 3 it stays at 3; a later lower level never downgrades
             // the result passed back to the caller.
-            if (AKontrolaAktualna != 3)
-                LKontrolka = AKontrolaNowa;
+            if (AKontrolaAktualna != (int)TXMLVAL.PodzialKontroli.upoError)
+                LKontrola = AKontrolaNowa;
 
-            if (AKontrolaNowa == 3)
+            if (AKontrolaNowa == (int)TXMLVAL.PodzialKontroli.upoError)
             {
                 // Red is only set if the field is not already red, so the first error text stays
                 // as the tooltip and later messages for the same field do not replace it.
@@ -72,9 +72,9 @@ namespace Przyrosty
             LBlad.Pole = APole;
             LBlad.Opis = ATresc;
             LBlad.Kontrola = AKontrolaNowa;
-            LBlad.Kolor = (AKontrolaNowa == 3) ? Red : Yellow;
+            LBlad.Kolor = (AKontrolaNowa == (int)TXMLVAL.PodzialKontroli.upoError) ? Red : Yellow;
             FFormBledySprawozdania.FListaBledow.Add(LBlad);
-            return LKontrolka;
+            return LKontrola;
         }
 
         private void CzyscBledy()
@@ -143,14 +143,14 @@ namespace Przyrosty
         private int GetNoweID()
         {
             int NajwyzszeID = 0;
-            int NoweID = 0;
+            int IDRekordu = 0;
             XmlNodeList XMLListaStron = FDOCDane.SelectNodes("/dane/rekord");
             foreach (XmlNode NodeStrona in XMLListaStron)
             {
                 // A record without an ID attribute throws a NullReferenceException here.
-                NoweID = TWspolne.StrToIntDef(NodeStrona.Attributes["ID"].Value, 0);
-                if (NoweID > NajwyzszeID)
-                    NajwyzszeID = NoweID;
+                IDRekordu = TWspolne.StrToIntDef(NodeStrona.Attributes["ID"].Value, 0);
+                if (IDRekordu > NajwyzszeID)
+                    NajwyzszeID = IDRekordu;
             }
             return NajwyzszeID + 1;
         }
@@ -380,9 +380,9 @@ namespace Przyrosty
                 if (LYesNoCancel == DialogResult.Yes)
                 {
                     //przed zamkniecie okna zapisywanie
-                    if (SprawdzFormularz(false) == 3)
+                    if (SprawdzFormularz(false) == (int)TXMLVAL.PodzialKontroli.upoError)
                     {
-                        PiszInfo("Nie można zapisać sprawozdania - formularz zawiera błędy", 3);
+                        PiszInfo("Nie można zapisać sprawozdania - formularz zawiera błędy", (int)TXMLVAL.PodzialKontroli.upoError);
                         e.Cancel = true;
                         return;
                     }
@@ -411,7 +411,7 @@ namespace Przyrosty
 
         private void NumericUpDown_OnValueChanged(object sender, EventArgs e) 
         { 
-            (sender as NumericUpDown).Value = (decimal)(int)(sender as NumericUpDown).Value; 
+            (sender as NumericUpDown).Value = (int)(sender as NumericUpDown).Value; 
         }
 
         private void ButtonDodajZMenu_Click(object sender, EventArgs e)
@@ -426,7 +426,7 @@ namespace Przyrosty
             FTrybEdycji = TTrybEdycji.Dodawanie;
             UstawKontrolki();
             LabelNrFormularza.Text = GetNowyNrFormularza().ToString();
-            LabelDataDodania.Text = DateTime.Now.ToString("yyyy\\-MM\\-dd HH\\:mm");
+            LabelDataDodania.Text = DateTime.Now.ToString(TWspolne.DATA_FORMAT);
             // Characters 4–6 of the selected municipality code are used as the municipality
             // symbol. The code must be at least 7 characters long, or Substring throws.
             if (DataGridViewGminy.SelectedRows[0].Cells[0].Value.ToString() != "")
@@ -493,17 +493,17 @@ namespace Przyrosty
             string Wartosc = (sender as ComboBox).Text.Trim();
             // Anything that does not parse, or any negative number, clears the field. Valid values
             // are shown with at most 2 decimal places, for example "1.500" becomes "1.5".
-            decimal WartoscPoprwaw = TWspolne.StrToDecimalDef(Wartosc, -1);
-            if (WartoscPoprwaw < 0) Wartosc = ""; else Wartosc = WartoscPoprwaw.ToString("0.##"); 
+            decimal WartoscLiczbowa = TWspolne.StrToDecimalDef(Wartosc, -1);
+            if (WartoscLiczbowa < 0) Wartosc = ""; else Wartosc = WartoscLiczbowa.ToString("0.##"); 
             (sender as ComboBox).Text = Wartosc;
         }
 
         private void comboBoxB07WspolczynnikEPLiczbaKondygnacji_Leave(object sender, EventArgs e)
         {
             string Wartosc = (sender as ComboBox).Text.Trim();
-            decimal WartoscPoprwaw = TWspolne.StrToDecimalDef(Wartosc, -1);
+            decimal WartoscLiczbowa = TWspolne.StrToDecimalDef(Wartosc, -1);
             // The value is rounded to a whole number, or cleared when it is invalid.
-            if (WartoscPoprwaw < 0) Wartosc = ""; else Wartosc = WartoscPoprwaw.ToString("0");
+            if (WartoscLiczbowa < 0) Wartosc = ""; else Wartosc = WartoscLiczbowa.ToString("0");
             (sender as ComboBox).Text = Wartosc;
         }
 
@@ -514,7 +514,7 @@ namespace Przyrosty
             if (saveFileDialogKopiaDanych.ShowDialog() == DialogResult.OK)
             {
                 string PlikDocelowy = saveFileDialogKopiaDanych.FileName;
-                string PlikZrodlowy = TParametr.FParamFolderDaneWartosc + "dane.xml";
+                string PlikZrodlowy = TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane;
                 if (PlikDocelowy != PlikZrodlowy)
                     TWspolne.KopiujPlik(PlikZrodlowy, PlikDocelowy, false);
             }
@@ -526,12 +526,12 @@ namespace Przyrosty
             if (openFileDialogDane.ShowDialog() == DialogResult.OK)
             {
                 string PlikZrodlowy = openFileDialogDane.FileName;
-                string PlikDocelowy = TParametr.FParamFolderDaneWartosc + "dane.xml";
+                string PlikDocelowy = TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane;
                 if (PlikZrodlowy != PlikDocelowy)
                 {
                     // Before a file is imported, the current data is saved as dane_kopia_A.xml.
                     // That copy is overwritten on every import.
-                    TWspolne.KopiujPlik(PlikDocelowy, TParametr.FParamFolderDaneWartosc + "dane_kopia_A.xml", false);
+                    TWspolne.KopiujPlik(PlikDocelowy, TParametr.FParamFolderDaneWartosc + TParametr.FPlikDaneKopiaAktualna, false);
                     TWspolne.KopiujPlik(PlikZrodlowy, PlikDocelowy, false);
                     // The form is loaded again so that the imported file is read and goes through
                     // the same backup rotation as on startup.
@@ -544,7 +544,7 @@ namespace Przyrosty
         {
             bool OtworzycPlik = true;
             FDOCDane = new XmlDocument();
-            if (!File.Exists(TParametr.FParamFolderDaneWartosc + @"dane.xml"))
+            if (!File.Exists(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane))
             {   //tworzy nowy plik i go otwiera
                 // A new file gets the windows-1250 declaration so that Polish characters are saved
                 // in the expected encoding.
@@ -552,36 +552,36 @@ namespace Przyrosty
                 FDOCDane.AppendChild(NodeDeclaration);
                 XmlNode NodeDane = FDOCDane.CreateElement("dane");
                 FDOCDane.AppendChild(NodeDane);
-                FDOCDane.Save(TParametr.FParamFolderDaneWartosc + @"dane.xml");
+                FDOCDane.Save(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane);
             }
             else 
             {   //otwiera plik i zrbi jega kopie, a przy wczynaiu kolejnego tworzenia kopii pliku z ostaniej proby otwarcia
                 try
                 {
-                    FDOCDane.Load(TParametr.FParamFolderDaneWartosc + @"dane.xml");
+                    FDOCDane.Load(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane);
                     #region utworzenie kopi pliku dane.xml
                     // Backup rotation happens only after a successful load. The previous backup
                     // becomes dane_kopia_B.xml, and the file that just loaded becomes
                     // dane_kopia.xml. A damaged file therefore never overwrites the last good
                     // copy.
-                    if (File.Exists(TParametr.FParamFolderDaneWartosc + @"dane_kopia.xml"))
+                    if (File.Exists(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDaneKopia))
                     {   //najatrszy plki kopi ma nowa nazwe
-                        TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + @"dane_kopia.xml", TParametr.FParamFolderDaneWartosc + @"dane_kopia_B.xml", true);
-                        File.Delete(TParametr.FParamFolderDaneWartosc + @"dane_kopia.xml");
+                        TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDaneKopia, TParametr.FParamFolderDaneWartosc + TParametr.FPlikDaneKopiaBezpieczenstwa, true);
+                        File.Delete(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDaneKopia);
                     }
-                    TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + @"dane.xml", TParametr.FParamFolderDaneWartosc + @"dane_kopia.xml", true);
+                    TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane, TParametr.FParamFolderDaneWartosc + TParametr.FPlikDaneKopia, true);
                     #endregion
                 }
                 catch (Exception)
                 {
-                    if (File.Exists(TParametr.FParamFolderDaneWartosc + @"dane_kopia.xml"))
+                    if (File.Exists(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDaneKopia))
                     {   //gdy nie mozna otworzyc oryginalnego pliku wczytuje jeg ostatnia kopie
                         // The damaged dane.xml is replaced by the last backup without any further
                         // copy, so the damaged content is lost.
-                        TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + @"dane_kopia.xml", TParametr.FParamFolderDaneWartosc + @"dane.xml", false);
+                        TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDaneKopia, TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane, false);
                         try
                         {
-                            FDOCDane.Load(TParametr.FParamFolderDaneWartosc + @"dane.xml");
+                            FDOCDane.Load(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane);
                             MessageBox.Show("Nie udało się wczytać danych." + Environment.NewLine + "Prawdopodobnie plik z danymi został uszkodzony." + 
                                 Environment.NewLine + "Przywrócono dane z ostatniej kopii bezpieczeństwa.", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
