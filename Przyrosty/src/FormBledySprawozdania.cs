@@ -15,20 +15,20 @@ namespace Przyrosty
         {
             InitializeComponent();
             DataGridViewKontrola.AutoGenerateColumns = false;
-            FKontrola = 1;
+            FKontrola = TKontrola.OK;
             FFormSprawozdania = AForm;
         }
 
         public void Odswiez()
         {
             DataGridViewKontrola.Rows.Clear ();
-            FKontrola = 1;
+            FKontrola = TKontrola.OK;
             int Indeks;
             foreach (TBlad blad in FListaBledow)
             {
                 // Ends as the last error's level, except that 3 sticks once seen; an empty list
                 // leaves 1. Example: levels 2, 3, 1 give 3; levels 2, 1 give 1.
-                if (FKontrola != 3) FKontrola = blad.Kontrola;
+                if (FKontrola != TKontrola.BŁĄD) FKontrola = blad.Kontrola;
                 Indeks = DataGridViewKontrola.Rows.Add ();
                 // The hidden columns hold the control and tab page objects the double-click jumps
                 // to.

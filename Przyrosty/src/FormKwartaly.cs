@@ -40,7 +40,7 @@ namespace Przyrosty
             FDOCDane = new System.Xml.XmlDocument();
             // The file is loaded once. All edits go to this in-memory document and are written
             // back to the same path on confirm.
-            FDOCDane.Load(TParametr.FParamFolderDaneWartosc + "dane.xml");
+            FDOCDane.Load(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane);
 
             // An Int32 column makes the final sort numeric, so form 2 comes before form 10.
             DataGridViewBudynki.Columns[ColumnBudynekNrFormularza.Index].ValueType = typeof(Int32);
@@ -301,9 +301,9 @@ namespace Przyrosty
             // Each item's Value is "year,quarter" and its text is the year plus a Roman numeral;
             // for example, 2014 and 3 give the Value "2014,3". If the current quarter is outside
             // this range, nothing gets selected.
-            for (int i = 2011; i <= TParametr.MAX_ROK; i++)
+            for (int i = TParametr.MIN_ROK; i <= TParametr.MAX_ROK; i++)
             {
-                for (int j = 1; j <= 4; j++)
+                for (int j = TParametr.MIN_KWARTAL; j <= TParametr.MAX_KWARTAL; j++)
                 {
                     TSlownikItem ALinia = new TSlownikItem(i.ToString() + "," + j.ToString(), i.ToString() + " " + TWspolne.IntToRzymska(j));
                     ComboBoxKwartalWszystkie.Items.Add(ALinia);
@@ -401,7 +401,7 @@ namespace Przyrosty
             {
                 // Moved rows no longer match the current quarter, so the reload drops them from
                 // the grid.
-                FDOCDane.Save(TParametr.FParamFolderDaneWartosc + "dane.xml");
+                FDOCDane.Save(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane);
                 WypelnijGridBudynki();
             }
         }

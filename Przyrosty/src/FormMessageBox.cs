@@ -31,10 +31,10 @@ namespace Przyrosty
             // tooltip is set.
             if (ACzyToolTip)
             {
-                string sss = "Informacja:" + Environment.NewLine
+                string tekstPodpowiedzi = "Informacja:" + Environment.NewLine
                     + "1. Wszystkie wprowadzone dane zostaną zachowane." + Environment.NewLine +
                     "2. Aby aktualizacja się powiodła należy posiadać uprawnienia \"zapisu\" do katalogu, w którym zainstalowana jest aplikacja.";
-                this.toolTipInformacja.SetToolTip(labelPytanie, sss);
+                this.toolTipInformacja.SetToolTip(labelPytanie, tekstPodpowiedzi);
             }
         }
     }

@@ -70,7 +70,7 @@ namespace Przyrosty
                 // below; after those assignments this test would always be false.
                 if (TParametr.FParamWojewodztwoWartosc != LabelWojSymbol.Text ||
                     TParametr.FParamPowiatWartosc != LabelPowSymbol.Text ||
-                    TParametr.FParamRokWartosc != TWspolne.StrToIntDef(ComboBoxRok.SelectedItem.ToString(), 2011) ||
+                    TParametr.FParamRokWartosc != TWspolne.StrToIntDef(ComboBoxRok.SelectedItem.ToString(), TParametr.MIN_ROK) ||
                     TParametr.FParamKwartalWartosc != ComboBoxKwartal.SelectedIndex + 1) {
 
                     CzyZmianaParamSpecjalnych = true;
@@ -86,10 +86,10 @@ namespace Przyrosty
 
                 TParametr.FParamZakresWartosc = ZakresKodowania;
                 // Falls back to 2011, the first year offered, when the item does not parse.
-                TParametr.FParamRokWartosc = TWspolne.StrToIntDef(ComboBoxRok.SelectedItem.ToString(), 2011);
+                TParametr.FParamRokWartosc = TWspolne.StrToIntDef(ComboBoxRok.SelectedItem.ToString(), TParametr.MIN_ROK);
                 // The combo lists quarters 1 to 4 in order, so the index plus one is the quarter
                 // number.
-                TParametr.FParamKwartalWartosc = (Int32)ComboBoxKwartal.SelectedIndex + 1;
+                TParametr.FParamKwartalWartosc = ComboBoxKwartal.SelectedIndex + 1;
                 TParametr.FParamRegonWartosc = TextBoxRegon.Text;
                 TParametr.FParamNSKWartosc = LabelRegonNazwa.Text;
                 TParametr.FParamAdresUlicaWartosc = FTmpUlica;
@@ -109,13 +109,13 @@ namespace Przyrosty
                 // with or without the trailing backslash.
                 if (CzyFolderDataPusty && !String.IsNullOrEmpty(textBoxFolderDane.Text)) {
                     if (textBoxFolderDane.Text.Equals(TParametr.DomyslnaSciezkaUsera + "\\dane")
-                        || textBoxFolderDane.Text.Equals(TParametr.DomyslnaSciezkaUsera + "\\dane\\")) {
+                        || textBoxFolderDane.Text.Equals(TParametr.DomyslnaSciezkaUsera + TParametr.FKatalogDANE)) {
                         // dane.xml is copied only into a folder created just now, so an existing
                         // folder keeps its own file.
                         if (!Directory.Exists(textBoxFolderDane.Text)) {
                             Directory.CreateDirectory(textBoxFolderDane.Text);
-                            TWspolne.KopiujPlik(TParametr.DomyslnaSciezkaUsera + "\\dane\\dane.xml",
-                                textBoxFolderDane.Text + "dane.xml", false);
+                            TWspolne.KopiujPlik(TParametr.DomyslnaSciezkaUsera + TParametr.FKatalogDANE + TParametr.FPlikDane,
+                                textBoxFolderDane.Text + TParametr.FPlikDane, false);
                         }
                     }
                 }
@@ -202,7 +202,7 @@ namespace Przyrosty
 
             // Same range as the year list built in FormParametry_Shown; with nothing selected
             // RokTmp stays 0 and fails.
-            if ((RokTmp < 2011) || (RokTmp > TParametr.MAX_ROK))
+            if ((RokTmp < TParametr.MIN_ROK) || (RokTmp > TParametr.MAX_ROK))
             {
                 Wynik = false;
                 GroupBoxRokKwartal.ForeColor = Color.Red;
@@ -274,8 +274,8 @@ namespace Przyrosty
                     Directory.CreateDirectory(textBoxFolderDane.Text);
                     // FParamFolderDaneWartosc still holds the previous folder here, since ButtonOK
                     // assigns the new one only after validation passes.
-                    TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + "dane.xml",
-                                            Path.Combine(textBoxFolderDane.Text, "dane.xml"), false);
+                    TWspolne.KopiujPlik(TParametr.FParamFolderDaneWartosc + TParametr.FPlikDane,
+                                            Path.Combine(textBoxFolderDane.Text, TParametr.FPlikDane), false);
                     TParametr.ZapiszParametry();
                     TParametr.WczytajParametry();            // po to aby zaladowac ustawienia z nowego pliku parametry
                     TParametr.UstawSlowniki();
@@ -367,7 +367,7 @@ namespace Przyrosty
 
             // rok
             ComboBoxRok.Items.Clear();
-            for (Int32 Rok = 2011; Rok <= TParametr.MAX_ROK; Rok++)
+            for (Int32 Rok = TParametr.MIN_ROK; Rok <= TParametr.MAX_ROK; Rok++)
             {
                 ComboBoxRok.Items.Add(Rok.ToString());
             }
@@ -377,7 +377,7 @@ namespace Przyrosty
 
             // kwartal
             ComboBoxKwartal.Items.Clear();
-            for (int Kwartal = 1; Kwartal <= 4; Kwartal++)
+            for (int Kwartal = TParametr.MIN_KWARTAL; Kwartal <= TParametr.MAX_KWARTAL; Kwartal++)
             {
                 ComboBoxKwartal.Items.Add(TWspolne.IntToRzymska(Kwartal));
             }
@@ -405,17 +405,17 @@ namespace Przyrosty
             LabelPowSymbol.Text = TParametr.FParamPowiatWartosc;
 
             if (FCzyZmianaKwartalu) {   // wizualna indykacja, ze zostal zmieniony kwartal lub rok
-                Color CzerwonaRamka = Color.Orange;
-                PanelBorderKwartalGora.BackColor = CzerwonaRamka;
-                PanelBorderKwartalDol.BackColor = CzerwonaRamka;
-                PanelBorderKwartalLewy.BackColor = CzerwonaRamka;
-                PanelBorderKwartalPrawy.BackColor = CzerwonaRamka;
+                Color KolorRamki = Color.Orange;
+                PanelBorderKwartalGora.BackColor = KolorRamki;
+                PanelBorderKwartalDol.BackColor = KolorRamki;
+                PanelBorderKwartalLewy.BackColor = KolorRamki;
+                PanelBorderKwartalPrawy.BackColor = KolorRamki;
             }
         }
 
         private void ButtonZmniejsz_Click(object sender, EventArgs e)
         {
-            int Rok = 2011;
+            int Rok = TParametr.MIN_ROK;
             if (ComboBoxRok.SelectedItem != null)
             {
                 Rok = TWspolne.StrToIntDef(ComboBoxRok.SelectedItem.ToString(), 0);
@@ -423,16 +423,16 @@ namespace Przyrosty
 
             int Kwartal = ComboBoxKwartal.SelectedIndex + 1;
 
-            if ((Rok > 2011) || (Kwartal > 1))
+            if ((Rok > TParametr.MIN_ROK) || (Kwartal > TParametr.MIN_KWARTAL))
             {
-                if (Kwartal > 1)
+                if (Kwartal > TParametr.MIN_KWARTAL)
                 {
                     Kwartal = Kwartal - 1;
                 }
                 else
                 {
                     Rok = Rok - 1;
-                    Kwartal = 4;
+                    Kwartal = TParametr.MAX_KWARTAL;
                     ComboBoxRok.SelectedItem = Rok.ToString();
                 }
                 
@@ -442,7 +442,7 @@ namespace Przyrosty
 
         private void ButtonZwieksz_Click(object sender, EventArgs e)
         {
-            int Rok = 2011;
+            int Rok = TParametr.MIN_ROK;
             if (ComboBoxRok.SelectedItem != null)
             {
                 Rok = TWspolne.StrToIntDef(ComboBoxRok.SelectedItem.ToString(), 0);
@@ -450,16 +450,16 @@ namespace Przyrosty
 
             int Kwartal = ComboBoxKwartal.SelectedIndex + 1;
 
-            if ((Rok < TParametr.MAX_ROK) || (Kwartal < 4))
+            if ((Rok < TParametr.MAX_ROK) || (Kwartal < TParametr.MAX_KWARTAL))
             {
-                if (Kwartal < 4)
+                if (Kwartal < TParametr.MAX_KWARTAL)
                 {
                     Kwartal++;
                 }
                 else
                 {
                     Rok++;
-                    Kwartal = 1;
+                    Kwartal = TParametr.MIN_KWARTAL;
                 }
                 // Each assignment fires ZnajdzSlowniki through SelectedIndexChanged, so the
                 // dictionary labels follow every step.
@@ -549,7 +549,7 @@ namespace Przyrosty
             Int32 DataUlcOstatnia = 0;
 
             Int32 DataZnajdowana = 0;
-            string KatalogSlownikow = TParametr.DomyslnaSciezkaRobocza + "\\slowniki\\";
+            string KatalogSlownikow = TParametr.DomyslnaSciezkaRobocza + TParametr.FKatalogSLOWNIKI;
             DirectoryInfo InfoKatalogu = new DirectoryInfo(KatalogSlownikow);
 
             // Every file in the folder is scanned; only .SLO files with the prefixes tr, wm and u
@@ -632,7 +632,7 @@ namespace Przyrosty
                         // With no resolver the document loads without fetching any external
                         // resources it refers to.
                         doc.XmlResolver = null;
-                        doc.LoadXml(TWspolne.Decode(File.ReadAllText(TParametr.DomyslnaSciezkaUsera + "\\slowniki\\regon.slo")));
+                        doc.LoadXml(TWspolne.Decode(File.ReadAllText(TParametr.DomyslnaSciezkaUsera + TParametr.FKatalogSLOWNIKI + TParametr.FPlikKartoteka)));
                         // The root is taken as the document's second child node; its children are
                         // the register entries.
                         XmlNode Xroot = doc.ChildNodes[1];
@@ -679,7 +679,7 @@ namespace Przyrosty
                 }
             }
             if (string.IsNullOrEmpty(textBoxFolderDane.Text))		// ustaw domyslny tylko gdy nie jest wcale zdefiniowany folder danych
-                textBoxFolderDane.Text = TParametr.FKatalogUSERDATA + "\\dane\\";
+                textBoxFolderDane.Text = TParametr.FKatalogUSERDATA + TParametr.FKatalogDANE;
 
 			if (sender != null)		// nie jestemy w Inicjalize
 				inicjalize = false;

@@ -264,7 +264,7 @@ namespace Przyrosty
         public static bool CzyRegonPoprawny(string ARegon)
         {
             bool Result = true;
-            bool configurationBack = true;
+            bool czySameZera = true;
             try
             {
                 int liczba;
@@ -273,11 +273,11 @@ namespace Przyrosty
                     liczba = int.Parse(ARegon[i].ToString());
                     if (liczba > 0)
                     {
-                        configurationBack = false;
+                        czySameZera = false;
                     }
                 }
 
-                if (configurationBack)
+                if (czySameZera)
                 {
                     Result = false;
                 }
