@@ -448,7 +448,7 @@ namespace Przyrosty
 
                     //Dodatkowa kontrola. Formularze z kontrolą OK, a mieszczące się w określonych niżej kryteriach, zmieniaj na formularze NOK
 
-                    if ( TWspolne.StrToIntDef( rek["kontrola"].InnerText, 0 ) == 1 )
+                    if ( TWspolne.StrToIntDef( rek["kontrola"].InnerText, 0 ) == TKontrola.OK )
                     {
                         // Each extra rule below moves a record that kontrola marked as correct
                         // into the "without control" bucket. The flag makes the first matching

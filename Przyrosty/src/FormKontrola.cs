@@ -45,7 +45,7 @@ namespace Przyrosty
             // or 3, so in practice the result is the highest severity seen so far for the record.
             int KontrolaDozwolonaNowa = AKontrolaAktualna; //0:OK, 1:Inf, 2:War, 3:Blad
 
-            if (AKontrolaAktualna != 3)
+            if (AKontrolaAktualna != TKontrola.BŁĄD)
             {
                 KontrolaDozwolonaNowa = AKontrolaNowa;
             }
@@ -169,34 +169,34 @@ namespace Przyrosty
                         // Built from names only, for display in the grid.
                         string Adres = NazwaPow + ", " + NazwaGmi + ", " + NazwaMiej + ", " + NazwaUl + " " + NrDomu;
                         // Starts at 1, not 0, so a record with no findings is written back as 1.
-                        int KontrolaAkt = 1;
+                        int KontrolaAkt = TKontrola.OK;
 
                         // The record's zakres must equal the text form of the range chosen in the
                         // program parameters.
                         if (Zakres != TXMLVAL.ZakresDanychStr(TParametr.FParamZakresWartosc))
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Zakres danych", "Zakres danych niezgodny z wybranymi parametrami programu", KontrolaAkt, 3);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Zakres danych", "Zakres danych niezgodny z wybranymi parametrami programu", KontrolaAkt, TKontrola.BŁĄD);
 
                         if (EMailO.Length == 0)
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "E-mail", "Brak adres e-mail", KontrolaAkt, 2);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "E-mail", "Brak adres e-mail", KontrolaAkt, TKontrola.OSTRZEŻENIE);
 
                         if (DataUlic.Length == 0)
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Data ulic", "Brak daty ulic", KontrolaAkt, 2);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Data ulic", "Brak daty ulic", KontrolaAkt, TKontrola.OSTRZEŻENIE);
 
                         if (Woj.Length != 2)
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Województwo", "Brak województwa", KontrolaAkt, 3);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Województwo", "Brak województwa", KontrolaAkt, TKontrola.BŁĄD);
 
                         if (Pow.Length != 2)
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Powiat", "Brak powiatu", KontrolaAkt, 3);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Powiat", "Brak powiatu", KontrolaAkt, TKontrola.BŁĄD);
 
                         // Gmi and Rodz together must give three characters, such as "01" plus "2".
                         if ((Gmi + Rodz).Length != 3)
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Gmina", "Brak gminy", KontrolaAkt, 3);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Gmina", "Brak gminy", KontrolaAkt, TKontrola.BŁĄD);
 
                         if (MiejS.Length != 7)
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miejscowość", "Brak miejscowości", KontrolaAkt, 3);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miejscowość", "Brak miejscowości", KontrolaAkt, TKontrola.BŁĄD);
 
                         if (SymU.Length != 5)
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Ulica", "Brak ulicy", KontrolaAkt, 3);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Ulica", "Brak ulicy", KontrolaAkt, TKontrola.BŁĄD);
 
                         // The gmina key is woj(2) + pow(2) + gmi(2) + rodz(1), seven characters.
                         // The lookups run even when the length checks above failed, so one bad
@@ -206,55 +206,55 @@ namespace Przyrosty
                         TUlica ulica = FormMain.ZnajdzWSlowniku(MiejS, SymU);
 
                         if (teryt == null)
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Gmina", "Symbol gminy spoza słownika", KontrolaAkt, 3);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Gmina", "Symbol gminy spoza słownika", KontrolaAkt, TKontrola.BŁĄD);
 
                         if (miejscowosc == null)
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miejscowość", "Symbol miejscowości spoza słownika", KontrolaAkt, 3);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miejscowość", "Symbol miejscowości spoza słownika", KontrolaAkt, TKontrola.BŁĄD);
 
                         // 00000 and 99901 are accepted without a dictionary entry for the street.
                         if (ulica == null && SymU != TParametr.ULICA_BRAK_SYMBOL && SymU != TParametr.ULICA_NIENAZWANA_SYMBOL)
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Ulica", "Symbol ulicy spoza słownika", KontrolaAkt, 3);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Ulica", "Symbol ulicy spoza słownika", KontrolaAkt, TKontrola.BŁĄD);
 
                         if (NrDzialki.Length == 0)
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Nr działki", "Brak numeru działki", KontrolaAkt, 3);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Nr działki", "Brak numeru działki", KontrolaAkt, TKontrola.BŁĄD);
 
                         if (false == TWspolne.CzyNumerDomuPusty(NrDomu))
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Nr domu", "Numer domu nie może byc pusty", KontrolaAkt, 3);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Nr domu", "Numer domu nie może byc pusty", KontrolaAkt, TKontrola.BŁĄD);
 
                         // The multi-address warning is only checked once the number passes the
                         // validity check.
                         if (false == TWspolne.CzyPoprawnyNrDomu(NrDomu))
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Nr domu", "Numer domu jest nieprawidłowy", KontrolaAkt, 3);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Nr domu", "Numer domu jest nieprawidłowy", KontrolaAkt, TKontrola.BŁĄD);
                         else if (false == TWspolne.CzyNrDomuPojedynczy(NrDomu))
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Nr domu", "Numer domu jest wieloadresowy", KontrolaAkt, 2);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Nr domu", "Numer domu jest wieloadresowy", KontrolaAkt, TKontrola.OSTRZEŻENIE);
 
                         if (false == TWspolne.CzyPoprawnyGEO(Geo))
-                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Nr obrębu ewid.", "Numer obrębu ewidencyjnego jest nieprawidłowy", KontrolaAkt, 3);
+                            KontrolaAkt = this.DodajBlad(NrForm, Adres, "Nr obrębu ewid.", "Numer obrębu ewidencyjnego jest nieprawidłowy", KontrolaAkt, TKontrola.BŁĄD);
 
                         if ((TParametr.FParamZakresWartosc == 1) || (TParametr.FParamZakresWartosc == 2))
                         {
                             if ((CZ != "C") && (CZ != "1") && (CZ != "K") && (CZ != "O"))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Część budynku", "Brak informacji o części budynku", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Część budynku", "Brak informacji o części budynku", KontrolaAkt, TKontrola.BŁĄD);
 
                             if ((Budow < 1) || (Budow > 3))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Budownictwo", "Brak informacji o budownictwie", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Budownictwo", "Brak informacji o budownictwie", KontrolaAkt, TKontrola.BŁĄD);
 
                             if ((Wlas < 1) || (Wlas > 2))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Własność budynku", "Brak informacji o własności budynku", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Własność budynku", "Brak informacji o własności budynku", KontrolaAkt, TKontrola.BŁĄD);
 
                             if ((Rbud < 1) || (Rbud > 2))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rodzaj budynku", "Brak informacji o rodzaju budynku", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rodzaj budynku", "Brak informacji o rodzaju budynku", KontrolaAkt, TKontrola.BŁĄD);
 
                             if ((ObiektZZ != "T") && (ObiektZZ != "N"))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Obiekt zbior. zakw.", "Brak informacji o obiekcie zbior. zakwaterowania", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Obiekt zbior. zakw.", "Brak informacji o obiekcie zbior. zakwaterowania", KontrolaAkt, TKontrola.BŁĄD);
 
                             if ((Zamk != "T") && (Zamk != "N"))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Obiekt zamknięty", "Brak informacji, czy obiekt jest zamknięty", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Obiekt zamknięty", "Brak informacji, czy obiekt jest zamknięty", KontrolaAkt, TKontrola.BŁĄD);
 
                             // Zero flats is allowed only for a collective accommodation object or
                             // a closed object.
                             if ((Mieszk <= 0) && (ObiektZZ != "T") && (Zamk != "T"))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "W budynku", "Brak wybranej przynajmniej jednej opcji", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "W budynku", "Brak wybranej przynajmniej jednej opcji", KontrolaAkt, TKontrola.BŁĄD);
 
                             int MieszkSuma = Mieszk1 + Mieszk2 + Mieszk3 + Mieszk4 + Mieszk5 + Mieszk6 + Mieszk7 + Mieszk8;
                             // Each flat count is weighted by its position 1 to 8 to get a lower
@@ -264,36 +264,36 @@ namespace Przyrosty
                             int IzbySuma = Mieszk1 + (Mieszk2 * 2) + (Mieszk3 * 3) + (Mieszk4 * 4) + (Mieszk5 * 5) + (Mieszk6 * 6) + (Mieszk7 * 7) + (Mieszk8 * 8);
 
                             if ((Mieszk > 0) && (MieszkSuma == 0))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Mieszkania", "Brak informacji o mieszkaniach", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Mieszkania", "Brak informacji o mieszkaniach", KontrolaAkt, TKontrola.BŁĄD);
 
                             // This also fires when Mieszk is 0 but some per-size counts were
                             // given.
                             if (MieszkSuma != Mieszk)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba mieszkań", "Liczba mieszkań nie jest równa sumie liczby mieszkań", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba mieszkań", "Liczba mieszkań nie jest równa sumie liczby mieszkań", KontrolaAkt, TKontrola.BŁĄD);
 
                             if (IzbySuma > Izby)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba izb", "Liczba izb jest mniejsza od sumy liczby izb", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba izb", "Liczba izb jest mniejsza od sumy liczby izb", KontrolaAkt, TKontrola.BŁĄD);
 
                             // Wrodz is 0 when the element is absent, so a missing answer is
                             // reported here.
                             if ((Rbud == 1) && (Budow == 1) && (CZ == "1") && (Mieszk == 1) && (Wrodz == 0))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Czy budynek wielorodzinny", "Nie wybrano odpowiedzi na pytanie", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Czy budynek wielorodzinny", "Nie wybrano odpowiedzi na pytanie", KontrolaAkt, TKontrola.BŁĄD);
 
                             if (ObiektZZ == "T")
                             {
                                 if (NazwaZZ.Length == 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Obiekt zbior. zakw.", "Brak nazwy obiektu zbior. zakwaterowania", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Obiekt zbior. zakw.", "Brak nazwy obiektu zbior. zakwaterowania", KontrolaAkt, TKontrola.BŁĄD);
 
                                 if (MiejscaZZ < 1)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Obiekt zbior. zakw.", "Brak liczby miejsc w obiekcie zbior. zakwaterowania", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Obiekt zbior. zakw.", "Brak liczby miejsc w obiekcie zbior. zakwaterowania", KontrolaAkt, TKontrola.BŁĄD);
                             }
                             else
                             {
                                 if (NazwaZZ.Length > 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Obiekt zbior. zakw.", "Nie można podac nazwy obiektu zbior. zakwaterowania", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Obiekt zbior. zakw.", "Nie można podac nazwy obiektu zbior. zakwaterowania", KontrolaAkt, TKontrola.BŁĄD);
 
                                 if (MiejscaZZ > 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Obiekt zbior. zakw.", "Nie można podać liczby miejsc w obiekcie zbior. zakwaterowania", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Obiekt zbior. zakw.", "Nie można podać liczby miejsc w obiekcie zbior. zakwaterowania", KontrolaAkt, TKontrola.BŁĄD);
                             }
                         }
 
@@ -304,80 +304,80 @@ namespace Przyrosty
                             string STR = "Nie można wypełniać sprawozdania B-07 jeśli w budynku nie ma mieszkań";
 
                             if (Inwestor.Length > 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Inwestor", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Inwestor", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if (RMC > 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miesiąc rozpoczęcia budowy", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miesiąc rozpoczęcia budowy", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if (RRK > 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rok rozpoczęcia budowy", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rok rozpoczęcia budowy", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if (ZMC > 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miesiąc zakończenia budowy", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miesiąc zakończenia budowy", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if (ZRK > 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rok zakończenia budowy", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rok zakończenia budowy", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             // R2, the R6x fields and R7 are tested with != 0, so negative values
                             // are reported as well. The other fields here are tested with > 0.
                             if (R2 != 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Forma budownictwa", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Forma budownictwa", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if (R3 > 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if (R4 > 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Kubatura", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Kubatura", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if (R5 > 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Powierzchnia użytkowa", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Powierzchnia użytkowa", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if ((R61 != 0) || (R62 != 0) || (R63 != 0) || (R64 != 0) || (R65 != 0) || (R66 != 0) || (R67 != 0) || (R68 != 0)
                                 || (R69 != 0) || (R610 != 0) || (R611 != 0) || (R612 != 0) || (R613 != 0) || (R614 != 0))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wyposażenie mieszkań", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wyposażenie mieszkań", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if (R7 != 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Technologia wznoszenia", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Technologia wznoszenia", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if (R8.Length > 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wskaźnik EP", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wskaźnik EP", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if (R9.Length > 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła ścian zewnętrznych", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła ścian zewnętrznych", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if (R10.Length > 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła dachu", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła dachu", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if (R11.Length > 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła podłogi", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła podłogi", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if (R12.Length > 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła okien", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła okien", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                             if (R13.Length > 0)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła drzwi", STR, KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła drzwi", STR, KontrolaAkt, TKontrola.BŁĄD);
                         }
                         else if ((TParametr.FParamZakresWartosc == 3) || ((TParametr.FParamZakresWartosc == 1) && (Mieszk > 0)))
                         {
                             if (RMC < 1)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miesiąc rozpoczęcia budowy", "Nie wybrano miesiąca rozpoczęcia budowy", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miesiąc rozpoczęcia budowy", "Nie wybrano miesiąca rozpoczęcia budowy", KontrolaAkt, TKontrola.BŁĄD);
 
                             if (RRK < 1)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rok rozpoczęcia budowy", "Nie wybrano roku rozpoczęcia budowy", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rok rozpoczęcia budowy", "Nie wybrano roku rozpoczęcia budowy", KontrolaAkt, TKontrola.BŁĄD);
 
                             if (ZMC < 1)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miesiąc zakończenia budowy", "Nie wybrano miesiąca zakończenia budowy", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miesiąc zakończenia budowy", "Nie wybrano miesiąca zakończenia budowy", KontrolaAkt, TKontrola.BŁĄD);
 
                             if (ZRK < 1)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rok zakończenia budowy", "Nie wybrano roku zakończenia budowy", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rok zakończenia budowy", "Nie wybrano roku zakończenia budowy", KontrolaAkt, TKontrola.BŁĄD);
 
                             if (ZRK < RRK)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rok zakończenia budowy", "Rok zakończenia wcześniejszy niż rok rozpoczęcia budowy", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rok zakończenia budowy", "Rok zakończenia wcześniejszy niż rok rozpoczęcia budowy", KontrolaAkt, TKontrola.BŁĄD);
 
                             // An equal month counts as an error too, so a build started and
                             // finished in the same month is always reported.
                             if ((ZRK == RRK) && (ZMC <= RMC))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miesiąc zakończenia budowy", "Miesiąc zakończenia wcześniejszy niż miesiąc rozpoczęcia budowy", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miesiąc zakończenia budowy", "Miesiąc zakończenia wcześniejszy niż miesiąc rozpoczęcia budowy", KontrolaAkt, TKontrola.BŁĄD);
 
                             // A finish in the reporting year must not be after the month returned
                             // for the selected quarter. A later year is an error, while an earlier
@@ -385,20 +385,20 @@ namespace Przyrosty
                             if (ZRK == TParametr.FParamRokWartosc)
                             {
                                 if (ZMC > TWspolne.KwartalToMiesiac(TParametr.FParamKwartalWartosc, 3))
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miesiąc zakończenia budowy", "Miesiąc zakończenia budowy jest z przyszłego kwartału", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Miesiąc zakończenia budowy", "Miesiąc zakończenia budowy jest z przyszłego kwartału", KontrolaAkt, TKontrola.BŁĄD);
                             }
                             else if (ZRK > TParametr.FParamRokWartosc)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rok zakończenia budowy", "Rok zakończenia budowy jest większy niż rok sprawozdawczy", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rok zakończenia budowy", "Rok zakończenia budowy jest większy niż rok sprawozdawczy", KontrolaAkt, TKontrola.BŁĄD);
                             else
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rok zakończenia budowy", "Rok zakończenia budowy jest mniejszy niż rok sprawozdawczy", KontrolaAkt, 2);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Rok zakończenia budowy", "Rok zakończenia budowy jest mniejszy niż rok sprawozdawczy", KontrolaAkt, TKontrola.OSTRZEŻENIE);
 
                             // The building form must be 11 to 16. The floor and duration limits
                             // below use 11 versus 12 to 16.
                             if ((R2 < 11) || (R2 > 16))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Forma budownictwa", "Nie wybrano formy budownictwa", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Forma budownictwa", "Nie wybrano formy budownictwa", KontrolaAkt, TKontrola.BŁĄD);
 
                             if (R5 < 1)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Powierzchnia użytkowa", "Nie podano powierzchni użytkowej mieszkań", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Powierzchnia użytkowa", "Nie podano powierzchni użytkowej mieszkań", KontrolaAkt, TKontrola.BŁĄD);
 
                             if ((R4 > 0) && (R5 > 0))
                             {
@@ -406,24 +406,24 @@ namespace Przyrosty
                                 // while 450 / 200 = 2.25 gives a warning.
                                 double Val = (double)R4 / (double)R5;
                                 if (Val < 2.5)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Kubatura", "Stosunek kubatury budynku do powierzchni użytkowej (" + Val.ToString() + ") powinien być większy lub równy 2.5", KontrolaAkt, 2);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Kubatura", "Stosunek kubatury budynku do powierzchni użytkowej (" + Val.ToString() + ") powinien być większy lub równy 2.5", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                             }
 
                             if (TParametr.FParamZakresWartosc == 3)
                             {
                                 if ((R7 < 1) || (R7 > 6))
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Technologia wznoszenia", "Nie wybrano technologii wznoszenia budynku", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Technologia wznoszenia", "Nie wybrano technologii wznoszenia budynku", KontrolaAkt, TKontrola.BŁĄD);
                             }
 
                             if (R2 == 11)
                             {
                                 if (R3 >= 5)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Liczba kondygnacji powinna być mniejsza od 5", KontrolaAkt, 2);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Liczba kondygnacji powinna być mniejsza od 5", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                             }
                             else if ((R2 >= 12) && (R2 <= 16))
                             {
                                 if (R3 >= 20)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Liczba kondygnacji powinna być mniejsza od 20", KontrolaAkt, 2);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Liczba kondygnacji powinna być mniejsza od 20", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                             }
 
                             // Elapsed months between start and finish. For example, a start of
@@ -434,19 +434,19 @@ namespace Przyrosty
                             if (R2 == 11)
                             {
                                 if ((Miesiace <= 6) || (Miesiace >= 360))
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Czas trwania budowy", "Czas trwania budowy (" + Miesiace.ToString() + ") powinien być większy od 6 i mniejszy niż 360 miesięcy", KontrolaAkt, 2);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Czas trwania budowy", "Czas trwania budowy (" + Miesiace.ToString() + ") powinien być większy od 6 i mniejszy niż 360 miesięcy", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                             }
                             else if ((R2 >= 12) && (R2 <= 16))
                             {
                                 if ((Miesiace <= 6) || (Miesiace >= 60))
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Czas trwania budowy", "Czas trwania budowy (" + Miesiace.ToString() + ") powinien być większy od 6 i mniejszy niż 60 miesięcy", KontrolaAkt, 2);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Czas trwania budowy", "Czas trwania budowy (" + Miesiace.ToString() + ") powinien być większy od 6 i mniejszy niż 60 miesięcy", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                             }
 
                             // Each R6x field holds 100 plus its option number when ticked, such as
                             // 101 for option 1 or 114 for option 14. Every option test below
                             // compares against that coded value, not against 1.
                             if ((R614 == 114) && (R61 != 101))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wyposażenie mieszkań", "Przy zaznaczonej opcji 14 musi być też wybrana opcja 1", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wyposażenie mieszkań", "Przy zaznaczonej opcji 14 musi być też wybrana opcja 1", KontrolaAkt, TKontrola.BŁĄD);
 
                             if (R2 == 13)
                             {
@@ -456,16 +456,16 @@ namespace Przyrosty
                                 int PowWynajem = TWspolne.StrToIntDef(REKORD["r2_pow"].InnerText.Trim(), 0);
 
                                 if ((PowWynajem == 0) && (L != 0))
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba mieszkań", "Podano liczbę mieszkań na wynajem. Proszę podać ich powierzchnię użytkową", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba mieszkań", "Podano liczbę mieszkań na wynajem. Proszę podać ich powierzchnię użytkową", KontrolaAkt, TKontrola.BŁĄD);
 
                                 if ((PowWynajem != 0) && (L == 0))
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Powierzchnia mieszkań", "Podano powierzchnię mieszkań na wynajem. Proszę podać liczbę tych mieszkań", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Powierzchnia mieszkań", "Podano powierzchnię mieszkań na wynajem. Proszę podać liczbę tych mieszkań", KontrolaAkt, TKontrola.BŁĄD);
 
                                 if ((PowWynajem != 0) && (L != 0))
                                 {
                                     // For example, 5 flats with 5 m2 in total is rejected.
                                     if (L >= PowWynajem)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba mieszkań", "Liczba mieszkań nie może być większa lub równa powierzchni mieszkań", KontrolaAkt, 3);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba mieszkań", "Liczba mieszkań nie może być większa lub równa powierzchni mieszkań", KontrolaAkt, TKontrola.BŁĄD);
 
                                     if (R2 == 13)
                                     {
@@ -477,7 +477,7 @@ namespace Przyrosty
 
                                         if ((Z < 20) || (Z > 150))
                                             KontrolaAkt = this.DodajBlad(NrForm, Adres, "Powierzchnia mieszkań", "Przeciętna powierzchnia użytkowa mieszkania na wynajem powinna mieścić się w przedziale" +
-                                                " 20-150m2", KontrolaAkt, 2);
+                                                " 20-150m2", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                     }
                                 }
                             }
@@ -489,31 +489,31 @@ namespace Przyrosty
                             if (R65 == 105)
                             {
                                 if (wyposWymiana)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wyposażenie mieszkań", "Przy zaznaczonej opcji 5 nie może być wybrana żadna z opcji 6 - 12", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wyposażenie mieszkań", "Przy zaznaczonej opcji 5 nie może być wybrana żadna z opcji 6 - 12", KontrolaAkt, TKontrola.BŁĄD);
                             }
 
                             if (wyposWymianaCount > 1)
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wyposażenie mieszkań", "Może być wybrana tylko jedna z opcji 6 - 12", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wyposażenie mieszkań", "Może być wybrana tylko jedna z opcji 6 - 12", KontrolaAkt, TKontrola.BŁĄD);
 
                             // At least one of options 1 or 2 is required, and below at least one
                             // of 3 or 4.
                             if ((R61 == 0) && (R62 == 0))
                             {
                                 KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wyposażenie mieszkań", "Żadna z odpowiedzi dotyczących wyposażenia nie została zaznaczona. Proszę o" +
-                                    " zaznaczenie symbolu (1) lub (2)", KontrolaAkt, 3);
+                                    " zaznaczenie symbolu (1) lub (2)", KontrolaAkt, TKontrola.BŁĄD);
                             }
 
                             if ((R63 == 0) && (R64 == 0))
                             {
                                 KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wyposażenie mieszkań", "Żadna z odpowiedzi dotyczących kanalizacji nie została zaznaczona. Proszę o" +
-                                    " zaznaczenie symbolu (3) lub (4)", KontrolaAkt, 3);
+                                    " zaznaczenie symbolu (3) lub (4)", KontrolaAkt, TKontrola.BŁĄD);
                             }
 
                             if ((R65 == 105) && (R614 != 114))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wyposażenie mieszkań", "Przy zaznaczonej opcji 5 powinna być też wybrana opcja 14", KontrolaAkt, 2);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wyposażenie mieszkań", "Przy zaznaczonej opcji 5 powinna być też wybrana opcja 14", KontrolaAkt, TKontrola.OSTRZEŻENIE);
 
                             if ((R614 == 114) && (R65 != 105))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wyposażenie mieszkań", "Przy zaznaczonej opcji 14 powinna być też wybrana opcja 5", KontrolaAkt, 2);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wyposażenie mieszkań", "Przy zaznaczonej opcji 14 powinna być też wybrana opcja 5", KontrolaAkt, TKontrola.OSTRZEŻENIE);
 
                             // && binds tighter than ||, so this reads as (zakres 1 and Rbud 1 and
                             // Budow 1) or zakres 3. Zakres 3 always takes the EP and heat-transfer
@@ -521,7 +521,7 @@ namespace Przyrosty
                             if ((TParametr.FParamZakresWartosc == 1) && (Rbud == 1) && (Budow == 1) || (TParametr.FParamZakresWartosc == 3))
                             {
                                 if (R8.Length == 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wskaźnik EP", "Nie podano wartości", KontrolaAkt, 2);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wskaźnik EP", "Nie podano wartości", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                 else
                                 {
                                     // The fallback here is -1, so unparsable EP text lands in the
@@ -530,64 +530,64 @@ namespace Przyrosty
                                     // 0.1" warning instead.
                                     decimal Val = TWspolne.StrToDecimalDef(R8, -1);
                                     if (Val < 0M)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wskaźnik EP", "Wartość mniejsza od 0", KontrolaAkt, 3);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wskaźnik EP", "Wartość mniejsza od 0", KontrolaAkt, TKontrola.BŁĄD);
                                     else if (Val > 250M)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wskaźnik EP", "Wartość większa od 250", KontrolaAkt, 2);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wskaźnik EP", "Wartość większa od 250", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                 }
 
                                 if (R9.Length == 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła ścian zewnętrznych", "Nie podano wartości", KontrolaAkt, 2);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła ścian zewnętrznych", "Nie podano wartości", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                 else
                                 {
                                     decimal Val = TWspolne.StrToDecimalDef(R9, 0);
                                     if (Val < 0.1M)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła ścian zewnętrznych", "Wartość mniejsza od 0,1", KontrolaAkt, 2);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła ścian zewnętrznych", "Wartość mniejsza od 0,1", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                     else if (Val > 0.3M)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła ścian zewnętrznych", "Wartość większa od 0,3", KontrolaAkt, 2);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła ścian zewnętrznych", "Wartość większa od 0,3", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                 }
 
                                 if (R10.Length == 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła dachu", "Nie podano wartości", KontrolaAkt, 2);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła dachu", "Nie podano wartości", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                 else
                                 {
                                     decimal Val = TWspolne.StrToDecimalDef(R10, 0);
                                     if (Val < 0.1M)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła dachu", "Wartość mniejsza od 0,1", KontrolaAkt, 2);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła dachu", "Wartość mniejsza od 0,1", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                     else if (Val > 0.25M)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła dachu", "Wartość większa od 0,25", KontrolaAkt, 2);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła dachu", "Wartość większa od 0,25", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                 }
 
                                 if (R11.Length == 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła podłogi", "Nie podano wartości", KontrolaAkt, 2);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła podłogi", "Nie podano wartości", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                 else
                                 {
                                     decimal Val = TWspolne.StrToDecimalDef(R11, 0);
                                     if (Val < 0.1M)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła podłogi", "Wartość mniejsza od 0,1", KontrolaAkt, 2);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła podłogi", "Wartość mniejsza od 0,1", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                     else if (Val > 0.45M)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła podłogi", "Wartość większa od 0,45", KontrolaAkt, 2);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła podłogi", "Wartość większa od 0,45", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                 }
 
                                 if (R12.Length == 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła okien", "Nie podano wartości", KontrolaAkt, 2);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła okien", "Nie podano wartości", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                 else
                                 {
                                     decimal Val = TWspolne.StrToDecimalDef(R12, 0);
                                     if (Val < 0.6M)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła okien", "Wartość mniejsza od 0,6", KontrolaAkt, 2);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła okien", "Wartość mniejsza od 0,6", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                     else if (Val > 1.8M)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła okien", "Wartość większa od 1,8", KontrolaAkt, 2);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła okien", "Wartość większa od 1,8", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                 }
 
                                 if (R13.Length == 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła drzwi", "Nie podano wartości", KontrolaAkt, 2);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła drzwi", "Nie podano wartości", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                 else
                                 {
                                     decimal Val = TWspolne.StrToDecimalDef(R13, 0);
                                     if (Val < 0.6M)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła drzwi", "Wartość mniejsza od 0,6", KontrolaAkt, 2);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła drzwi", "Wartość mniejsza od 0,6", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                     else if (Val > 2.6M)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła drzwi", "Wartość większa od 2,6", KontrolaAkt, 2);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła drzwi", "Wartość większa od 2,6", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                 }
                             }
                             else
@@ -598,22 +598,22 @@ namespace Przyrosty
                                 string STR = "Wartość można podać tylko dla nowego budynku mieszkalnego";
 
                                 if (R8.Length > 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wskaźnik EP", STR, KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Wskaźnik EP", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                                 if (R9.Length > 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła ścian zewnętrznych", STR, KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła ścian zewnętrznych", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                                 if (R10.Length > 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła dachu", STR, KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła dachu", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                                 if (R11.Length > 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła podłogi", STR, KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła podłogi", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                                 if (R12.Length > 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła okien", STR, KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła okien", STR, KontrolaAkt, TKontrola.BŁĄD);
 
                                 if (R13.Length > 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła drzwi", STR, KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Współczynnik przenikania ciepła drzwi", STR, KontrolaAkt, TKontrola.BŁĄD);
                             }
                         }
 
@@ -624,44 +624,44 @@ namespace Przyrosty
                             if ((Rbud == 1) && (Budow == 1))
                             {
                                 if ((R7 < 1) || (R7 > 6))
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Technologia wznoszenia", "Nie wybrano technologii wznoszenia budynku", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Technologia wznoszenia", "Nie wybrano technologii wznoszenia budynku", KontrolaAkt, TKontrola.BŁĄD);
 
                                 if (R3 < 1)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Nie podano liczby kondygnacji", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Nie podano liczby kondygnacji", KontrolaAkt, TKontrola.BŁĄD);
                             }
 
                             if ((Rbud == 1) && (Budow == 2) && (R3 > 0))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Liczba kondygnacji musi wynosić 0", KontrolaAkt, 3);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Liczba kondygnacji musi wynosić 0", KontrolaAkt, TKontrola.BŁĄD);
 
                             if ((Rbud == 1) && (Budow == 3))
                             {
                                 if (R3 > 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Liczba kondygnacji musi wynosić 0", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Liczba kondygnacji musi wynosić 0", KontrolaAkt, TKontrola.BŁĄD);
 
                                 if (R4 > 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Kubatura", "Kubatura budynku musi wynosić 0", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Kubatura", "Kubatura budynku musi wynosić 0", KontrolaAkt, TKontrola.BŁĄD);
                             }
 
                             if (Rbud == 2)
                             {
                                 if (R3 > 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Liczba kondygnacji budynku niemieszkalnego musi wynosić 0", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Liczba kondygnacji budynku niemieszkalnego musi wynosić 0", KontrolaAkt, TKontrola.BŁĄD);
 
                                 if (R4 > 0)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Kubatura", "Kubatura budynku niemieszkalnego musi wynosić 0", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Kubatura", "Kubatura budynku niemieszkalnego musi wynosić 0", KontrolaAkt, TKontrola.BŁĄD);
                             }
 
                             if ((Budow == 1) || (Budow == 2))
                             {
                                 if ((Rbud == 1) && (R4 < 1))
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Kubatura", "Nie podano kubatury budynku", KontrolaAkt, 3);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Kubatura", "Nie podano kubatury budynku", KontrolaAkt, TKontrola.BŁĄD);
                             }
 
                             if (((Budow == 2) || (Budow == 3)) || (Rbud == 2))
                             {
                                 if (R7 != 0)
                                     KontrolaAkt = this.DodajBlad(NrForm, Adres, "Technologia wznoszenia", "Nie można podać technologii wznoszenia dla rozbudowy" +
-                                        " lub adaptacji budynku ani dla budynku niemieszkalnego", KontrolaAkt, 3);
+                                        " lub adaptacji budynku ani dla budynku niemieszkalnego", KontrolaAkt, TKontrola.BŁĄD);
                             }
 
                             if ((Rbud == 1) && (Budow == 1))
@@ -675,7 +675,7 @@ namespace Przyrosty
                                 {
                                     double IzbyNaKondygnacje = LiczbaIzb / Kondygnacje;
                                     if (IzbyNaKondygnacje < 2)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Liczba izb na kondygnację (" + IzbyNaKondygnacje.ToString() + ") powinna być większa lub równa 2", KontrolaAkt, 2);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Liczba kondygnacji", "Liczba izb na kondygnację (" + IzbyNaKondygnacje.ToString() + ") powinna być większa lub równa 2", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                 }
                             }
 
@@ -689,7 +689,7 @@ namespace Przyrosty
                                 {
                                     double PowierzchniaNaKondygnacje = PowierzchniaUzytkowa / Kondygnacje;
                                     if (PowierzchniaNaKondygnacje <= 20)
-                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Powierzchnia użytkowa", "Powierzchnia użytkowa mieszkań na kondygnację (" + PowierzchniaNaKondygnacje.ToString() + ") powinna być większa od 20 m kw.", KontrolaAkt, 2);
+                                        KontrolaAkt = this.DodajBlad(NrForm, Adres, "Powierzchnia użytkowa", "Powierzchnia użytkowa mieszkań na kondygnację (" + PowierzchniaNaKondygnacje.ToString() + ") powinna być większa od 20 m kw.", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                                 }
                             }
 
@@ -698,11 +698,11 @@ namespace Przyrosty
                             if ((R7 == 2) || (R7 == 3) || (R7 == 4))
                             {
                                 if (Mieszk <= 2)
-                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Technologia", "Technologie: wielkopłytowa (2), wielkoblokowa (3) oraz monolityczna (4) powinny być wybierane dla budynków wielorodzinnych", KontrolaAkt, 2);
+                                    KontrolaAkt = this.DodajBlad(NrForm, Adres, "Technologia", "Technologie: wielkopłytowa (2), wielkoblokowa (3) oraz monolityczna (4) powinny być wybierane dla budynków wielorodzinnych", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                             }
 
                             if ((R7 == 5) && (Mieszk > 2))
-                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Technologia", "Technologia konstrukcji drewnianych (5) powinna być wybierana dla budynków jednorodzinnych", KontrolaAkt, 2);
+                                KontrolaAkt = this.DodajBlad(NrForm, Adres, "Technologia", "Technologia konstrukcji drewnianych (5) powinna być wybierana dla budynków jednorodzinnych", KontrolaAkt, TKontrola.OSTRZEŻENIE);
                         }
 
                         // Stores the record's worst status; records outside the selected

@@ -579,7 +579,7 @@ namespace Przyrosty
 		/// </summary>
 		private void PiszInfo()
 		{
-			PiszInfo("", (int)TXMLVAL.PodzialKontroli.upoNieznane);
+			PiszInfo("", TKontrola.BRAK);
 		}
 	}
 }

@@ -41,10 +41,10 @@ namespace Przyrosty
             
             // Once a field has reached level 3 it stays at 3; a later lower level never downgrades
             // the result passed back to the caller.
-            if (AKontrolaAktualna != (int)TXMLVAL.PodzialKontroli.upoError)
+            if (AKontrolaAktualna != TKontrola.BŁĄD)
                 LKontrola = AKontrolaNowa;
 
-            if (AKontrolaNowa == (int)TXMLVAL.PodzialKontroli.upoError)
+            if (AKontrolaNowa == TKontrola.BŁĄD)
             {
                 // Red is only set if the field is not already red, so the first error text stays
                 // as the tooltip and later messages for the same field do not replace it.
@@ -72,7 +72,7 @@ namespace Przyrosty
             LBlad.Pole = APole;
             LBlad.Opis = ATresc;
             LBlad.Kontrola = AKontrolaNowa;
-            LBlad.Kolor = (AKontrolaNowa == (int)TXMLVAL.PodzialKontroli.upoError) ? Red : Yellow;
+            LBlad.Kolor = (AKontrolaNowa == TKontrola.BŁĄD) ? Red : Yellow;
             FFormBledySprawozdania.FListaBledow.Add(LBlad);
             return LKontrola;
         }
@@ -380,9 +380,9 @@ namespace Przyrosty
                 if (LYesNoCancel == DialogResult.Yes)
                 {
                     //przed zamkniecie okna zapisywanie
-                    if (SprawdzFormularz(false) == (int)TXMLVAL.PodzialKontroli.upoError)
+                    if (SprawdzFormularz(false) == TKontrola.BŁĄD)
                     {
-                        PiszInfo("Nie można zapisać sprawozdania - formularz zawiera błędy", (int)TXMLVAL.PodzialKontroli.upoError);
+                        PiszInfo("Nie można zapisać sprawozdania - formularz zawiera błędy", TKontrola.BŁĄD);
                         e.Cancel = true;
                         return;
                     }
